@@ -242,19 +242,30 @@ namespace Pro.Sage.Data {
                 switch (sageParam.Type) {
                     case SageDbType.Char:
                     case SageDbType.VarChar:
+                    case SageDbType.NChar:
+                    case SageDbType.NVarChar:
+                    case SageDbType.SageText:
                         param.DbType = DbType.String;
                         break;
                     case SageDbType.DateTime:
                     case SageDbType.SmallDateTime:
+                    case SageDbType.Date:
                         param.DbType = DbType.DateTime;
                         break;
                     case SageDbType.Int:
+                    case SageDbType.Integer:
                         param.DbType = DbType.Int32;
                         break;
                     case SageDbType.Numeric:
+                    case SageDbType.Decimal:
+                    case SageDbType.SageDecimal:
+                    case SageDbType.Double:
+                    case SageDbType.Real:
                         param.DbType = DbType.Decimal;
                         break;
                     case SageDbType.SmallInt:
+                    case SageDbType.TinyInt:
+                    case SageDbType.SageInteger:
                         param.DbType = DbType.Int16;
                         break;
                     default:
@@ -271,14 +282,15 @@ namespace Pro.Sage.Data {
                 else {
                     switch (sageParam.Type) {
                         case SageDbType.DateTime:
+                        case SageDbType.Date:
                             DateTime date = Convert.ToDateTime(sageParam.Value);
                             // Dates outside the SqlDateTime range are clamped to the nearest bound
                             // before binding, so they are never sent out of range.
-                            if (DateTime.Compare(date, Convert.ToDateTime(SqlDateTime.MinValue)) < 0) {
-                                date = Convert.ToDateTime(SqlDateTime.MinValue);
+                            if (DateTime.Compare(date, SqlDateTime.MinValue.Value) < 0) {
+                                date = SqlDateTime.MinValue.Value;
                             }
-                            else if (DateTime.Compare(date, Convert.ToDateTime(SqlDateTime.MaxValue)) > 0) {
-                                date = Convert.ToDateTime(SqlDateTime.MaxValue);
+                            else if (DateTime.Compare(date, SqlDateTime.MaxValue.Value) > 0) {
+                                date = SqlDateTime.MaxValue.Value;
                             }
                             val = date;
                             break;
@@ -320,23 +332,27 @@ namespace Pro.Sage.Data {
                     switch (param.Type) {
                         case SageDbType.Char:
                         case SageDbType.VarChar:
+                        case SageDbType.NChar:
+                        case SageDbType.NVarChar:
+                        case SageDbType.SageText:
                             // Embedded single quotes are doubled so the value stays one SQL
                             // literal. For example, O'Neil becomes 'O''Neil'.
                             val = "'" + param.Value.ToString().Replace("'", "''") + "'";
                             break;
                         case SageDbType.DateTime:
+                        case SageDbType.Date:
                             DateTime date = Convert.ToDateTime(param.Value);
                             // An out-of-range date is clamped to the nearest SqlDateTime bound
                             // instead of being sent as it is.
-                            if (DateTime.Compare(date, Convert.ToDateTime(SqlDateTime.MinValue)) < 0) {
-                                date = Convert.ToDateTime(SqlDateTime.MinValue);
+                            if (DateTime.Compare(date, SqlDateTime.MinValue.Value) < 0) {
+                                date = SqlDateTime.MinValue.Value;
                             }
-                            else if (DateTime.Compare(date, Convert.ToDateTime(SqlDateTime.MaxValue)) > 0) {
-                                date = Convert.ToDateTime(SqlDateTime.MaxValue);
+                            else if (DateTime.Compare(date, SqlDateTime.MaxValue.Value) > 0) {
+                                date = SqlDateTime.MaxValue.Value;
                             }
-                            // Written as the ODBC date escape {d yyyy-MM-dd} inside quotes. Only
-                            // the date part of the value reaches the SQL text.
-                            val = "'{d " + date.ToString("yyyy-MM-dd") + "}'";
+                            // Written as the ODBC date escape {d 'yyyy-MM-dd'}. Only the date part
+                            // of the value reaches the SQL text.
+                            val = "{d '" + date.ToString("yyyy-MM-dd") + "'}";
                             break;
                         case SageDbType.SmallDateTime:
                             DateTime smallDateTime = Convert.ToDateTime(param.Value);
@@ -347,18 +363,25 @@ namespace Pro.Sage.Data {
                             else if (DateTime.Compare(smallDateTime, SqlSmallDateTime.MaxValue) > 0) {
                                 smallDateTime = SqlSmallDateTime.MaxValue;
                             }
-                           val = "'{d " + smallDateTime.ToString("yyyy-MM-dd") + "}'";
+                           val = "{d '" + smallDateTime.ToString("yyyy-MM-dd") + "'}";
                             break;
                         case SageDbType.Int:
+                        case SageDbType.Integer:
                             val = Convert.ToInt32(param.Value).ToString();
                             break;
                         case SageDbType.Numeric:
+                        case SageDbType.Decimal:
+                        case SageDbType.SageDecimal:
+                        case SageDbType.Double:
+                        case SageDbType.Real:
                             // The invariant culture keeps '.' as the decimal separator whatever
                             // the thread culture is. A value shown as 12,5 under a comma-decimal
                             // culture is written as 12.5.
                             val = Convert.ToDecimal(param.Value).ToString(CultureInfo.InvariantCulture);
                             break;
                         case SageDbType.SmallInt:
+                        case SageDbType.TinyInt:
+                        case SageDbType.SageInteger:
                             val = Convert.ToInt16(param.Value).ToString();
                             break;
                         default:

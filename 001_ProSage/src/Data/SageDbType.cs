@@ -36,6 +36,61 @@ namespace Pro.Sage.Data {
         /// <summary>
         /// Variable-length stream of non-Unicode characters.
         /// </summary>
-        VarChar
+        VarChar,
+
+        /// <summary>
+        /// A fixed length stream of Unicode characters.
+        /// </summary>
+        NChar,
+
+        /// <summary>
+        /// Variable-length stream of Unicode characters.
+        /// </summary>
+        NVarChar,
+
+        /// <summary>
+        /// Date data without time.
+        /// </summary>
+        Date,
+
+        /// <summary>
+        /// A Sage text field.
+        /// </summary>
+        SageText,
+
+        /// <summary>
+        /// Fixed precision and scale numbers.
+        /// </summary>
+        Decimal,
+
+        /// <summary>
+        /// Integer (whole number) data from 0 through 255.
+        /// </summary>
+        TinyInt,
+
+        /// <summary>
+        /// Integer (whole number) data from –2^31 (–2,147,483,648) through 2^31 – 1 (2,147,483,647).
+        /// </summary>
+        Integer,
+
+        /// <summary>
+        /// A Sage integer field (Int16).
+        /// </summary>
+        SageInteger,
+
+        /// <summary>
+        /// Double precision floating point numbers.
+        /// </summary>
+        Double,
+
+        /// <summary>
+        /// A Sage decimal field.
+        /// </summary>
+        SageDecimal,
+
+        /// <summary>
+        /// Single precision floating point numbers.
+        /// </summary>
+        Real
     }
 }

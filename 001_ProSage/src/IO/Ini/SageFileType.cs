@@ -26,6 +26,11 @@ namespace Pro.Sage.IO.Ini {
         /// <summary>
         /// A FTRS data base.
         /// </summary>
-        FTRS
+        FTRS,
+
+        /// <summary>
+        /// The company file, a CPTA data base.
+        /// </summary>
+        Dossier = CPTA
     }
 }
