@@ -14,17 +14,12 @@ using Infragistics.Win.UltraWinGrid;
 using Virement_100.Classes;
 using Virement_100.Classes.Bank;
 using Infragistics.Win;
-using Virement_100.Reports;
-using Pro.Localization;
 using System.Threading;
 using System.Security.Principal;
 using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.Globalization;
-using Infragistics.Win.UltraWinToolbars;
 using Virement_100.Properties;
-using Pro.SPF;
-using System.Deployment.Application;
 
 namespace Virement_100
 {
@@ -65,7 +60,7 @@ namespace Virement_100
         public static string Password = null;
 
         public static SageConnection SageConnection = null;
-        public static SageConnectionType SageConnectionType = SageConnectionType.Direct;
+        public static SageConnectionType SageConnectionType = SageConnectionType.ODBC;
 
         public static P_DOSSIER Dossier;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using Virement_100.Classes.Sage;
-using Virement_100.Classes.Files.Exceptions;
 using Virement_100.Properties;
 using System.Globalization;
 

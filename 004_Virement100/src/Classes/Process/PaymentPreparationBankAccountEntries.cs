@@ -120,11 +120,11 @@ namespace Virement_100.Classes.Process
                 switch (BankChargeType)
                 {
                     case BankChargeType.BEN:
-                        return Charges.BEN;
+                        return Charges.Creditor;
                     case BankChargeType.OUR:
-                        return Charges.OUR;
+                        return Charges.Debitor;
                     case BankChargeType.SHA:
-                        return Charges.SHA;
+                        return Charges.Shared;
                     default:
                         throw new ArgumentOutOfRangeException();
                 }

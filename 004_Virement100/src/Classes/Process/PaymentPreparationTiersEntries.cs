@@ -79,7 +79,7 @@ namespace Virement_100.Classes.Process
         {
             this._totalToPay = 0;
             this._totalPayed = 0;
-            string deviseDossier = Program.DeviseDossier;
+            string deviseDossier = Program.GetCodeIsoDeviseDossier();
             foreach (PaymentPreparationEntry entry in this._entries)
             {
                 if (entry.Sens == "D")

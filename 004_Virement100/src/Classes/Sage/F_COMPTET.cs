@@ -4,9 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Pro.Sage;
 using Pro.Sage.Data;
-using Pro.Sage.Utilities;
 using Virement_100.Classes.Bank;
-using ProSepaCreditTransfer.Helpers;
 using Virement_100.Properties;
 using ProSepaCreditTransfer.Interfaces;
 

@@ -4,7 +4,6 @@ using System.Data.Odbc;
 using System.Data.OleDb;
 using System.IO;
 using Pro.Cryptography;
-using Pro.Globalization;
 using Pro.Sage.Data;
 using Pro.Sage.Data.Odbc;
 using Pro.Sage.IO.Ini;
@@ -36,7 +35,7 @@ namespace Virement_100.Classes.Sage
             }
             string connString = null;
             SageConnection connection = null;
-            if (sageConnType == SageConnectionType.Odbc)
+            if (sageConnType == SageConnectionType.ODBC)
             {
                 // For ODBC, a user DSN is configured to point at the file, then the DSN name,
                 // login and password are used in the connection string.
@@ -63,7 +62,7 @@ namespace Virement_100.Classes.Sage
                 connection = new SageConnection(sageConnType, connString);
                 connection.Open();
                 //We verify that the user in the config file is assigned on the SageFile.
-                if (sageConnType != SageConnectionType.Odbc)
+                if (sageConnType != SageConnectionType.ODBC)
                 {
                     string where = "WHERE PROT_User=@PROT_User AND PROT_Pwd=@PROT_Pwd";
                     var parameters = new List<SageParameter>();

@@ -34,7 +34,7 @@ namespace Virement_100.Classes.Sage
             DateTime beginTime = DateTime.Now;
             long currentStep = 0;
             long TotalSteps = 0;
-            EndReason endReason = EndReason.Success;
+            EndReason endReason = EndReason.OK;
             string errorMessage = null;
 
             // initialize the cancel bit
@@ -67,7 +67,7 @@ namespace Virement_100.Classes.Sage
             {
                 // The exception is not rethrown, so callers learn of the failure only through
                 // ProgressEnd.
-                endReason = EndReason.Failure;
+                endReason = EndReason.Exception;
                 errorMessage = e.Message;
             }
 
@@ -77,15 +77,15 @@ namespace Virement_100.Classes.Sage
                 // Tell everybody that the Upgrade was cancelled
                 OnProgressCanceled(new EventArgs());
 
-                // A cancel request overrides Failure, but errorMessage is kept, so a cancelled run
+                // A cancel request overrides Exception, but errorMessage is kept, so a cancelled run
                 // can still report an error text.
-                endReason = EndReason.Cancel;
+                endReason = EndReason.Canceled;
             }
             else
             {
                 // let the world know that there WAS no error....
-                if(endReason != EndReason.Failure)
-                    endReason = EndReason.Success;
+                if(endReason != EndReason.Exception)
+                    endReason = EndReason.OK;
             }
             // Raised exactly once per call, whatever the outcome.
             OnProgressEnd(new ProgressEndEventArgs(endReason, errorMessage));

@@ -5,25 +5,10 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Pro;
-using Pro.Hessenbox;
-using Pro.UserPreference;
-using Virement_100.Forms.Parameter;
 using Virement_100.Classes.Process;
-using Pro.TradingBookBusinessObjects;
-using Pro.Divers;
 using Infragistics.Win.UltraWinGrid;
-using Virement_100.Classes.Parameter;
-using Pro.Parameter;
-using Pro.AccountingEntry;
 using Infragistics.Win;
-using Pro.CurrencyRate;
-using Pro.UltraGridExcelExport;
-using Virement_100.Forms.Divers;
-using Pro.CurrencyConverter;
-using Pro.Tools;
-using Pro.Administration;
 using System.Diagnostics;
-using Pro.Trace;
 
 namespace Virement_100.Forms.Process
 {
@@ -1646,63 +1631,5 @@ namespace Virement_100.Forms.Process
 
 		}
 		#endregion
-
-		/// <summary>
-		/// This grid is public, so its name and type are part of the form's accessible surface,
-		/// unlike the other controls.
-		/// </summary>
-		public Infragistics.Win.UltraWinGrid.UltraGrid ugTiersEntries;
-		private BindingSource paymentPreparationTiersEntriesBindingSource;
-		private ContextMenuStrip contextMenuStripTiersEntries;
-		private ToolStripMenuItem linkBankAccountToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator1;
-		private ToolStripMenuItem groupToolStripMenuItem;
-		private ToolStripMenuItem ungroupToolStripMenuItem;
-		private ToolStripMenuItem splitToolStripMenuItem;
-		private ToolStripMenuItem split2ToolStripMenuItem;
-		private ToolStripMenuItem split3ToolStripMenuItem;
-		private ToolStripMenuItem split4ToolStripMenuItem;
-		private ToolStripMenuItem split5ToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator5;
-		/// <summary>
-		/// Holds the user-typed count for "en X"; its initial text is the letter X, not a number.
-		/// </summary>
-		private ToolStripTextBox splitXToolStripTextBox;
-		private ToolStripMenuItem splitXToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator2;
-		private ToolStripMenuItem deleteToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator3;
-		private ToolStripMenuItem applyDiscountAmountToolStripMenuItem;
-		private ToolStripMenuItem initialAmountToolStripMenuItem;
-		private ToolStripMenuItem initialCommunicationToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator4;
-		private ToolStripMenuItem expandAllToolStripMenuItem;
-		private ToolStripMenuItem collapseAllToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator6;
-		private ToolStripMenuItem customUgTierEntriesColumnToolStripMenuItem;
-		private SplitContainer splitContainer;
-		private GroupBox gbTiersEntries;
-		private Panel pnlButton;
-		private Infragistics.Win.Misc.UltraButton btnPrint;
-		private Infragistics.Win.Misc.UltraButton btnGenerate;
-		private Infragistics.Win.Misc.UltraButton btnSave;
-		private Infragistics.Win.Misc.UltraButton btnDelete;
-		private Infragistics.Win.Misc.UltraButton btnBackToSearchCriteria;
-		private Infragistics.Win.Misc.UltraButton btnUngroup;
-		private Infragistics.Win.Misc.UltraButton btnGroup;
-		private GroupBox gbCompanyBankAccounts;
-		/// <summary>
-		/// Unlike the tiers grid, this grid also handles InitializeLayout, and its child band sorts
-		/// ascending on "Parity".
-		/// </summary>
-		private Infragistics.Win.UltraWinGrid.UltraGrid ugBankAccountsEntries;
-		private BindingSource paymentPreparationBankAccountEntriesBindingSource;
-		private ContextMenuStrip contextMenuStripBankAccountsEntries;
-		private ToolStripMenuItem changePaymentDateToolStripMenuItem;
-		private ToolStripMenuItem collectiveTransferToolStripMenuItem;
-		private ToolStripMenuItem bankChargeTypeToolStripMenuItem;
-		private ToolStripSeparator toolStripSeparator7;
-		private ToolStripMenuItem customUgBankEntriesToolStripMenuItem;
-		private ToolStripMenuItem CancelParityWrittenToolStripMenuItem;
 	}
 }

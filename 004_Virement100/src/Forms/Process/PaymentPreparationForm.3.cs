@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Pro;
-using Pro.Classes;
 using Virement_100.Classes;
 using Virement_100.Classes.Bank;
 using Virement_100.Classes.Process;

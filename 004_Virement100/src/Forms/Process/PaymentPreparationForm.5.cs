@@ -1,4 +1,3 @@
-using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -6,8 +5,6 @@ using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
 using Pro;
-using Pro.UI.Message;
-using Pro.Document;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -15,7 +12,6 @@ using Virement_100.Classes.Bank;
 using Virement_100.Classes.Process;
 using Virement_100.Enums;
 using Virement_100.Properties;
-using Virement_100.Classes.Account;
 
 namespace Virement_100.Forms.Process
 {

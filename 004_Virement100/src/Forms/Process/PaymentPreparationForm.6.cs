@@ -2,16 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Infragistics.Win.UltraWinTabbedMdi;
 using Pro;
-using Virement_100.Forms.Sage;
 using Pro.Sage.Data;
-using Microsoft.Win32;
-using Virement_100.Forms.General;
 using Infragistics.Win;
-using Infragistics.Win.UltraWinDock;
-using Virement_100.Forms.Dialog;
-using Virement_100.Classes.Product;
 using Virement_100.Classes.Process;
 using Virement_100.Classes.Files;
 using Virement_100.Classes.Sage;
@@ -19,13 +12,7 @@ using Virement_100.Classes.Bank;
 using System.IO;
 using Virement_100.Classes;
 using Infragistics.Win.UltraWinGrid;
-using Virement_100.Interfaces;
-using Virement_100.Classes.Values;
 using ProCurrencyRate;
-using Virement_100.Classes.Config;
-using Virement_100.Classes.Reporting;
-using Virement_100.Controls.Process;
-using Virement_100.Classes.Dialog;
 
 namespace Virement_100.Forms.Process
 {
@@ -494,7 +481,7 @@ namespace Virement_100.Forms.Process
 
             try
             {
-                if ( Program.SageConnectionType != SageConnectionType.Local)
+                if ( Program.SageConnectionType != SageConnectionType.ODBC)
                 {
                     sageTransaction = new SageTransaction(Program.SageConnection);
                 }
@@ -508,16 +495,16 @@ namespace Virement_100.Forms.Process
                     ecriture.Insert(Program.SageConnection, sageTransaction);
                 }
 
-                // Committed only after every entry has been inserted, so on a non-local connection
+                // Committed only after every entry has been inserted, so on a SQL Server connection
                 // the whole batch is written or none of it is.
-                if (Program.SageConnectionType != Pro.Sage.Data.SageConnectionType.Local)
+                if (Program.SageConnectionType != Pro.Sage.Data.SageConnectionType.ODBC)
                 {
                     sageTransaction.Commit();
                 }
             }
             catch ( Exception e )
             {
-                // The transaction is rolled back only when one was opened; with a local
+                // The transaction is rolled back only when one was opened; with an ODBC
                 // connection, entries inserted before the failure remain in place.
                 if ( sageTransaction != null )
                 {

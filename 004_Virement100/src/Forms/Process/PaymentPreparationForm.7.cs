@@ -7,19 +7,15 @@ using Infragistics.Win.UltraWinGrid;
 using Pro;
 using Pro.Sage;
 using Pro.Sage.Data;
-using ProSepaCreditTransfer.Exceptions;
 using ProSepaCreditTransfer.Interfaces;
 using ProSepaCreditTransfer.Sepa.Generator;
 using Virement_100.Classes;
 using Virement_100.Classes.Manager;
 using Virement_100.Classes.Process;
-using Infragistics.Win.UltraWinGrid.ExcelExport;
 using Virement_100.Classes.Process.CurrenciesConfig.BankedEntryCurrenciesManager;
 using Virement_100.Classes.Process.CurrenciesConfig.Factories;
 using Virement_100.Classes.Process.CurrenciesConfig.F_ecriturec_Generator;
 using Virement_100.Classes.Process.CurrenciesConfig.FactoryFinderCor;
-using Infragistics.Win.UltraWinDock;
-using ProSepaCreditTransfer.Sepa.Generator.Exceptions;
 using Virement_100.Classes.Sage;
 
 namespace Virement_100.Forms.Process {

@@ -10,10 +10,6 @@ using Virement_100.Classes.Process;
 using Virement_100.Properties;
 using Virement_100.Classes;
 using Pro;
-using Virement_100.Forms.Bank.ParitiesWritten;
-using emop = Virement_100.Classes.External.ExternalModuleOpeningPayments;
-using mop = Virement_100.Classes.ModuleOpeningPayments;
-using PTE = Virement_100.Classes.Process.PaymentTriggerEnumerator;
 
 namespace Virement_100.Forms.Process
 {

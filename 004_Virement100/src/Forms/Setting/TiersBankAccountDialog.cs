@@ -154,7 +154,7 @@ namespace Virement_100.Forms.Setting
 
                     // Over ODBC no transaction is opened and BT_Num is inserted as 0; the
                     // transaction stays null through Insert and any rollback.
-                    if (Program.SageConnectionType == SageConnectionType.Odbc)
+                    if (Program.SageConnectionType == SageConnectionType.ODBC)
                         tiersbankAccount.BT_Num = 0;
                     else
                     {
@@ -162,7 +162,7 @@ namespace Virement_100.Forms.Setting
 
                         // Only suppliers and employees are looked up in cached lists; other types
                         // go straight to the increment.
-                        if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CompteType.Fournisseur && _tiersBankAccount.GetF_COMPTET().CT_Type != null)
+                        if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CT_Type.Supplier && _tiersBankAccount.GetF_COMPTET().CT_Type != null)
                         {
                             // Max is taken only when the cached list holds accounts for this
                             // tiers; otherwise the increment starts from the value already on the
@@ -170,7 +170,7 @@ namespace Virement_100.Forms.Setting
                             if (Program.TiersSuppliersBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Count() > 0)
                                 tiersbankAccount.BT_Num = Program.TiersSuppliersBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Max(b => b.BT_Num);
                         }
-                        else if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CompteType.Salarie && _tiersBankAccount.GetF_COMPTET().CT_Type != null)
+                        else if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CT_Type.Employee && _tiersBankAccount.GetF_COMPTET().CT_Type != null)
                         {
                             if (Program.TiersEmployeesBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Count() > 0)
                                 tiersbankAccount.BT_Num = Program.TiersEmployeesBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Max(b => b.BT_Num);
@@ -201,7 +201,7 @@ namespace Virement_100.Forms.Setting
 
                     tiersbankAccount.Insert(Program.SageConnection, transaction);
 
-                    if (Program.SageConnectionType != SageConnectionType.Odbc)
+                    if (Program.SageConnectionType != SageConnectionType.ODBC)
                     {
                         // The new account becomes the tiers' default only when its BT_Num is 0.
                         // This runs in the same transaction as the insert, so both are committed

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Infragistics.Shared;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Pro;
@@ -254,9 +253,9 @@ namespace Virement_100.Forms.Setting
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    // Sage data is reloaded only over an MSSQL connection; otherwise only the
+                    // Sage data is reloaded only over a SQL Server connection; otherwise only the
                     // parent's lists are reloaded.
-                    if (Program.SageConnectionType == Pro.Sage.Data.SageConnectionType.MSSQL)
+                    if (Program.SageConnectionType == Pro.Sage.Data.SageConnectionType.SQLServer)
                     {
                         if (_type == CT_Type.Supplier)
                         {

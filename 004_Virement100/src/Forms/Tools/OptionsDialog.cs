@@ -350,11 +350,11 @@ namespace Virement_100.Forms.Tools
             }
 
             //Save datagrid type.
-            rbSaveAuto.Tag = (int)SaveType.DateGridSave;
+            rbSaveAuto.Tag = (int)SaveType.Automatic;
             // Each Tag holds the SaveType value as an int. If the stored SaveType matches neither
             // button, both stay unchecked.
             rbSaveAuto.Checked = (Settings.Default.SaveType == (int)rbSaveAuto.Tag);
-            rbSaveManual.Tag = (int)SaveType.ManualSave;
+            rbSaveManual.Tag = (int)SaveType.Manual;
             rbSaveManual.Checked = (Settings.Default.SaveType == (int)rbSaveManual.Tag);
 
             //Checkboxes.

@@ -1,6 +1,4 @@
 using System;
-using Virement_100.Classes.Process.CurrenciesConfig.Currencies;
-using Virement_100.Classes.Process.CurrenciesConfig.FactoryFinder;
 
 namespace Virement_100.Classes.Process.CurrenciesConfig.FactoryFinderCor
 {
