@@ -19,13 +19,11 @@ namespace Infragistics.Win.UltraWinGrid
     public class RowsCollection : IEnumerable<UltraGridRow>
     {
         private readonly UltraGrid _grid;
-        private readonly UltraGridRow _parentRow;
         private readonly List<UltraGridRow> _rows = new List<UltraGridRow>();
 
-        internal RowsCollection(UltraGrid grid, UltraGridRow parentRow)
+        internal RowsCollection(UltraGrid grid)
         {
             _grid = grid;
-            _parentRow = parentRow;
         }
 
         public int Count
@@ -88,7 +86,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (!oldRows.TryGetValue(listObject, out row) || row.Band != band)
                 {
-                    row = new UltraGridRow(_grid, band, listObject, _parentRow);
+                    row = new UltraGridRow(_grid, band, listObject);
                 }
                 row.Reset();
                 initializedRows.Add(row);
@@ -134,19 +132,16 @@ namespace Infragistics.Win.UltraWinGrid
         private Appearance _appearance;
         private bool _expanded;
 
-        internal UltraGridRow(UltraGrid grid, UltraGridBand band, object listObject, UltraGridRow parentRow)
+        internal UltraGridRow(UltraGrid grid, UltraGridBand band, object listObject)
         {
             _grid = grid;
             Band = band;
             ListObject = listObject;
-            ParentRow = parentRow;
             _cells = new CellsCollection(this);
         }
 
         public UltraGridBand Band { get; private set; }
         public object ListObject { get; private set; }
-
-        internal UltraGridRow ParentRow { get; private set; }
 
         internal UltraGrid Grid
         {
@@ -219,7 +214,7 @@ namespace Infragistics.Win.UltraWinGrid
                 UltraGridChildBand childBand = _childBands.Items.FirstOrDefault(c => c.Band == band);
                 if (childBand == null)
                 {
-                    childBand = new UltraGridChildBand(band, new RowsCollection(_grid, this));
+                    childBand = new UltraGridChildBand(band, new RowsCollection(_grid));
                     _childBands.Items.Add(childBand);
                 }
                 childBand.Rows.Load(band, band.ListProperty.GetValue(ListObject) as IEnumerable, initializedRows);

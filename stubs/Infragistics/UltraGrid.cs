@@ -41,7 +41,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGrid()
         {
             _layout = new UltraGridLayout(this);
-            _rows = new RowsCollection(this, null);
+            _rows = new RowsCollection(this);
             _view = new GridView(this);
             _view.Dock = DockStyle.Fill;
             _view.AllowUserToAddRows = false;
@@ -324,6 +324,17 @@ namespace Infragistics.Win.UltraWinGrid
             public GridView(UltraGrid grid)
             {
                 _grid = grid;
+            }
+
+            /// <summary>
+            /// A right click opens the context menu and keeps the selection.
+            /// </summary>
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (e.Button != MouseButtons.Right)
+                {
+                    base.OnMouseDown(e);
+                }
             }
 
             protected override bool ProcessDialogKey(Keys keyData)
