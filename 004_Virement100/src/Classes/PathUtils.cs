@@ -14,9 +14,18 @@ namespace Virement_100.Classes
             {
                 // Only the leading dot is removed, so "./x" is resolved against the deployment
                 // data folder or, when not network deployed, the startup folder.
-                answer = ApplicationDeployment.IsNetworkDeployed ? ApplicationDeployment.CurrentDeployment.DataDirectory + path.Remove(0, 1) : Application.StartupPath + path.Remove(0, 1);
+                answer = GetDataDirectory() + path.Remove(0, 1);
             }
             return answer;
+        }
+
+        /// <summary>
+        /// Kept apart from GetFullPath: Mono's System.Deployment has no ApplicationDeployment, so
+        /// only a relative path reaches this type there.
+        /// </summary>
+        private static string GetDataDirectory()
+        {
+            return ApplicationDeployment.IsNetworkDeployed ? ApplicationDeployment.CurrentDeployment.DataDirectory : Application.StartupPath;
         }
 
 		public static string RemoveInvalidFileNameChars(string name)

@@ -247,7 +247,6 @@ namespace Virement_100.Forms
             // 
             this.toolStripStatusLabel.Name = "toolStripStatusLabel";
             this.toolStripStatusLabel.Spring = true;
-            this.toolStripStatusLabel.Text = "Aucune société ouverte";
             this.toolStripStatusLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // toolStripProgressBar

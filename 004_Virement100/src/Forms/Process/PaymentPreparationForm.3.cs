@@ -579,7 +579,7 @@ namespace Virement_100.Forms.Process
                 {
                     string extratEDI = Path.GetFileNameWithoutExtension(Program.OpenFile);
 
-                    savesPath = savesPath + @"\" + extratEDI + '.' + Resources.Virement100VirDefaultExtString;
+                    savesPath = Path.Combine(savesPath, extratEDI + '.' + Resources.Virement100VirDefaultExtString);
 
                     save = true;
                 }
@@ -640,7 +640,7 @@ namespace Virement_100.Forms.Process
                     paymentPreparation.BankAccountsData = _bankAccountsData;
 
                     //Stream du fichier
-                    using (var fStream = new FileStream(savesPath, FileMode.OpenOrCreate))
+                    using (var fStream = new FileStream(savesPath, FileMode.Create))
                     {
                         //écriture dans le fichier
                         bf.Serialize(fStream, paymentPreparation);

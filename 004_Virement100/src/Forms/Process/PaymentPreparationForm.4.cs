@@ -521,7 +521,7 @@ namespace Virement_100.Forms.Process
                 this.paymentPreparationTiersEntriesBindingSource.DataSource =
                     (from t in _tiersEntries
                      orderby t.CT_Intitule
-                     select t);
+                     select t).ToList();
                 // A rebind happens only when the grid now allows more bands than it did before
                 // this refresh; a shallower or equal depth keeps the existing binding and layout,
                 // so user settings survive routine refreshes.
@@ -546,7 +546,7 @@ namespace Virement_100.Forms.Process
                 this.paymentPreparationBankAccountEntriesBindingSource.DataSource =
                     (from b in _bankAccountsEntries
                      orderby b.BQ_Intitule, b.EB_Abrege
-                     select b);
+                     select b).ToList();
                 this.ugBankAccountsEntries.Rows.Refresh(RefreshRow.RefreshDisplayLayout, true);
                 this.ugBankAccountsEntries.Rows.Refresh(RefreshRow.FireInitializeRow, true);
                 this.ugBankAccountsEntries.Refresh();

@@ -68,9 +68,9 @@ namespace Virement_100.Forms.Process
             appearance2.Image = global::Virement_100.Properties.Resources.OKImage;
             this.btnOK.Appearance = appearance2;
             this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnOK.Location = new System.Drawing.Point(311, 326);
+            this.btnOK.Location = new System.Drawing.Point(296, 326);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(75, 24);
+            this.btnOK.Size = new System.Drawing.Size(90, 24);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "&Rechercher";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);

@@ -115,7 +115,7 @@ namespace Virement_100.Forms.Setting
         {
             try
             {
-                companyBankAccountBindingSource.DataSource = Program.CompanyBankAccounts.OrderBy(b => b.BQ_Intitule);
+                companyBankAccountBindingSource.DataSource = Program.CompanyBankAccounts.OrderBy(b => b.BQ_Intitule).ToList();
                 // FireInitializeRow reruns ugBankAccounts_InitializeRow so every balance gets its
                 // colour again, and ReloadData then re-reads the cell values from the bound
                 // accounts.

@@ -281,7 +281,7 @@ namespace Virement_100.Forms.Setting
             {
                 // Load fills this list before selecting a currency, since the combo box can only
                 // select an item it holds.
-                pDEVISEBindingSource.DataSource = Program.Currencies.OrderBy(c => c.D_CodeISO);
+                pDEVISEBindingSource.DataSource = Program.Currencies.OrderBy(c => c.D_CodeISO).ToList();
             }
             catch (Exception exception)
             {

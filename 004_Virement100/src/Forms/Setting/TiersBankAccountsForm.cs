@@ -225,9 +225,9 @@ namespace Virement_100.Forms.Setting
                 List<TiersBankAccount> tiersBankAccounts = new List<TiersBankAccount>();
                 if (_type == CT_Type.Supplier) tiersBankAccounts = Program.SuppliersBankAccounts;
                 else if (_type == CT_Type.Employee) tiersBankAccounts = Program.EmployeesBankAccounts;
-                // Binds a sorted view of the shared Program list; it is not copied here, and the
-                // view is rebuilt on each refresh.
-                this.tiersBankAccountBindingSource.DataSource = tiersBankAccounts.OrderBy(b => b.CT_Num);
+                // Binds a sorted copy of the shared Program list (Mono's BindingSource cannot
+                // rewind a LINQ view); the copy is rebuilt on each refresh.
+                this.tiersBankAccountBindingSource.DataSource = tiersBankAccounts.OrderBy(b => b.CT_Num).ToList();
                 // Re-fires InitializeRow so per-row formatting follows the reloaded data.
                 ugBankAccounts.Rows.Refresh(RefreshRow.FireInitializeRow);
                 ugBankAccounts.Refresh();
