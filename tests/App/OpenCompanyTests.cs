@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Virement_100;
 using Virement_100.Forms;
 using Xunit;
@@ -14,17 +13,11 @@ namespace Virement100.Tests.App
     /// </summary>
     public class OpenCompanyTests
     {
-        private static string Root([CallerFilePath] string path = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
-        }
-
         [Fact]
         public void OpenCompany_LoadsTheDemoCompanyAndRefusesAWrongPassword()
         {
-            // The same user DSN file as the Sage tests, so that tests run side by side agree on it.
-            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), "sagedatatests.odbc.ini"));
-            string companyFile = Path.Combine(Root(), "stubs", "sage", "DEMO.mae");
+            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), "virement100tests.odbc.ini"));
+            string companyFile = DemoCompany.CompanyFile;
 
             using (MainForm mainForm = new MainForm())
             {
