@@ -11,7 +11,7 @@ namespace Virement100.Tests.App
 {
     /// <summary>
     /// The demo company of the Sage stand-in (stubs/sage/setup.sh must have run), opened by
-    /// MainForm.OpenCompany as the menu does.
+    /// MainForm.OpenCompany as the menu does; VIREMENT100_COMPANY names another company file.
     /// </summary>
     public static class DemoCompany
     {
@@ -22,7 +22,7 @@ namespace Virement100.Tests.App
 
         public static string CompanyFile
         {
-            get { return Path.Combine(Root(), "stubs", "sage", "DEMO.mae"); }
+            get { return Environment.GetEnvironmentVariable("VIREMENT100_COMPANY") ?? Path.Combine(Root(), "stubs", "sage", "DEMO.mae"); }
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace Virement100.Tests.App
         /// </summary>
         public static MainForm Open()
         {
-            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), "virement100tests.odbc.ini"));
+            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(CompanyFile) + ".odbc.ini"));
             MainForm mainForm = new MainForm();
             mainForm.OpenCompany(CompanyFile, "demo", "demo");
             return mainForm;

@@ -16,7 +16,7 @@ namespace Virement100.Tests.App
         [Fact]
         public void OpenCompany_LoadsTheDemoCompanyAndRefusesAWrongPassword()
         {
-            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), "virement100tests.odbc.ini"));
+            Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), Path.GetFileNameWithoutExtension(DemoCompany.CompanyFile) + ".odbc.ini"));
             string companyFile = DemoCompany.CompanyFile;
 
             using (MainForm mainForm = new MainForm())
