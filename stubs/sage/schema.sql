@@ -216,3 +216,16 @@ BEGIN
 END $$;
 CREATE TRIGGER f_ecriturec_ec_no BEFORE INSERT ON F_ECRITUREC
     FOR EACH ROW EXECUTE FUNCTION f_ecriturec_ec_no();
+
+-- Like Sage, the database numbers a new tiers bank account given BT_Num 0 (the tiers' highest plus
+-- one) and makes a tiers' first account its main one (F_COMPTET.BT_Num).
+CREATE FUNCTION f_banquet_bt_num() RETURNS trigger LANGUAGE plpgsql AS $$
+BEGIN
+    IF NEW.BT_Num = 0 THEN
+        SELECT COALESCE(MAX(BT_Num), 0) + 1 INTO NEW.BT_Num FROM F_BANQUET WHERE CT_Num = NEW.CT_Num;
+    END IF;
+    UPDATE F_COMPTET SET BT_Num = NEW.BT_Num WHERE CT_Num = NEW.CT_Num AND COALESCE(BT_Num, 0) = 0;
+    RETURN NEW;
+END $$;
+CREATE TRIGGER f_banquet_bt_num BEFORE INSERT ON F_BANQUET
+    FOR EACH ROW EXECUTE FUNCTION f_banquet_bt_num();

@@ -10,57 +10,13 @@ namespace Tests.Sage {
     using Pro.Sage;
     using Pro.Sage.Data;
     using Pro.Sage.Data.Odbc;
+    using Virement_100.Classes.Sage;
     using Xunit;
 
     /// <summary>
-    /// Pro.Sage over ODBC against the Sage stand-in (stubs/sage/setup.sh must have run).
+    /// Pro.Sage over ODBC against the Sage stand-in (stubs/sage/setup.sh must have run), with 004's F_BANQUET.
     /// </summary>
     public class SageDataTests {
-        /// <summary>
-        /// A row of F_BANQUET, written like 004's F_BANQUET until that part compiles.
-        /// </summary>
-        private class BankAccountRow: SageObjectFile {
-            public BankAccountRow() {
-                Fields.Add("CT_Num", new SageField("CT_Num", SageDbType.NChar, string.Empty));
-                Fields.Add("BT_Num", new SageField("BT_Num", SageDbType.Int, (short)0));
-                Fields.Add("BT_Intitule", new SageField("BT_Intitule", SageDbType.NChar));
-                Fields.Add("BT_BIC", new SageField("BT_BIC", SageDbType.NChar));
-                Fields.Add("N_Devise", new SageField("N_Devise", SageDbType.Int));
-                Key.Add("CT_Num");
-                Key.Add("BT_Num");
-            }
-
-            public BankAccountRow(SageConnection sageConn, SageTransaction sageTran, string CT_Num, short BT_Num)
-                : this() {
-                List<SageParameter> parameters = new List<SageParameter>();
-                parameters.Add(new SageParameter("@CT_Num", SageDbType.NChar, CT_Num));
-                parameters.Add(new SageParameter("@BT_Num", SageDbType.Int, BT_Num));
-                List<BankAccountRow> rows = SageObjectFileCollection<BankAccountRow>.GetByWhere(sageConn, sageTran, "WHERE CT_Num=@CT_Num AND BT_Num=@BT_Num", parameters, null);
-                if (rows.Count != 1) {
-                    throw new SageObjectNotFoundException(GetTableName(), new object[] { CT_Num, BT_Num });
-                }
-                InitializeData(rows[0]);
-            }
-
-            public object this[string name] {
-                get {
-                    return Fields[name].Value;
-                }
-                set {
-                    Fields[name].Value = value;
-                    UpdateField(name);
-                }
-            }
-
-            public override object Clone() {
-                return null;
-            }
-
-            public override string GetTableName() {
-                return "F_BANQUET";
-            }
-        }
-
         private static string Root([CallerFilePath] string path = "") {
             return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
         }
@@ -76,7 +32,7 @@ namespace Tests.Sage {
         private static void DeleteTestAccount(SageConnection sageConn) {
             using (SageCommand comm = sageConn.CreateCommand()) {
                 comm.CommandText = "DELETE FROM F_BANQUET WHERE CT_Num = @CT_Num AND BT_Num = 9";
-                comm.Parameters.Add(new SageParameter("@CT_Num", SageDbType.NChar, "FMARTIN"));
+                comm.Parameters.Add(new SageParameter("@CT_Num", SageDbType.NChar, "FINFOSYS"));
                 comm.ExecuteNonQuery();
             }
         }
@@ -116,39 +72,34 @@ namespace Tests.Sage {
                 DeleteTestAccount(sageConn);
                 try {
                     using (SageTransaction sageTran = new SageTransaction(sageConn)) {
-                        BankAccountRow row = new BankAccountRow();
-                        row["CT_Num"] = "FMARTIN";
-                        row["BT_Num"] = (short)9;
-                        row["BT_Intitule"] = "Banque d'essai";
-                        row["BT_BIC"] = "BNPAFRPP";
+                        F_BANQUET row = new F_BANQUET { CT_Num = "FINFOSYS", BT_Num = 9, BT_Intitule = "Banque d'essai", BT_BIC = "BNPAFRPP" };
                         row.Insert(sageConn, sageTran);
                         sageTran.Commit();
                     }
 
                     // The where text follows "F_BANQUET T" as given; the free field comes from F_COMPTET C.
-                    List<BankAccountRow> rows = SageObjectFileCollection<BankAccountRow>.GetByWhere(sageConn, ", F_COMPTET C WHERE T.CT_Num = C.CT_Num AND CT_Type = 1",
+                    List<F_BANQUET> rows = SageObjectFileCollection<F_BANQUET>.GetByWhere(sageConn, ", F_COMPTET C WHERE T.CT_Num = C.CT_Num AND CT_Type = 1",
                         new[] { new SageField("Escompte", SageDbType.Real) });
-                    BankAccountRow read = rows.Single(r => (string)r["CT_Num"] == "FMARTIN");
-                    Assert.Equal((short)9, read["BT_Num"]);
-                    Assert.Equal("Banque d'essai", read["BT_Intitule"]);
-                    Assert.Null(read["N_Devise"]);
-                    Assert.Equal(2.0, Convert.ToDouble(rows.Single(r => (string)r["CT_Num"] == "FBUREAU").GetFreeFieldValue("Escompte")));
+                    F_BANQUET read = rows.Single(r => r.CT_Num == "FINFOSYS" && r.BT_Num == 9);
+                    Assert.Equal("Banque d'essai", read.BT_Intitule);
+                    Assert.Null(read.N_Devise);
+                    Assert.Equal(2.0, Convert.ToDouble(rows.Single(r => r.CT_Num == "FBUREAU").GetFreeFieldValue("Escompte")));
 
                     // Only the changed title is written: the BIC changed meanwhile by another command stays.
                     using (SageTransaction sageTran = new SageTransaction(sageConn)) {
                         using (SageCommand comm = sageConn.CreateCommand()) {
                             comm.Transaction = sageTran;
-                            comm.CommandText = "UPDATE F_BANQUET SET BT_BIC = 'CRLYFRPP' WHERE CT_Num = 'FMARTIN'";
+                            comm.CommandText = "UPDATE F_BANQUET SET BT_BIC = 'CRLYFRPP' WHERE CT_Num = 'FINFOSYS' AND BT_Num = 9";
                             comm.ExecuteNonQuery();
                         }
-                        read["BT_Intitule"] = "Nouvel intitulé";
+                        read.BT_Intitule = "Nouvel intitulé";
                         read.Update(sageConn, sageTran);
                         sageTran.Commit();
                     }
                     Assert.False(read.HasUpdates);
-                    BankAccountRow updated = new BankAccountRow(sageConn, null, "FMARTIN", 9);
-                    Assert.Equal("Nouvel intitulé", updated["BT_Intitule"]);
-                    Assert.Equal("CRLYFRPP", updated["BT_BIC"]);
+                    F_BANQUET updated = new F_BANQUET(sageConn, "FINFOSYS", 9);
+                    Assert.Equal("Nouvel intitulé", updated.BT_Intitule);
+                    Assert.Equal("CRLYFRPP", updated.BT_BIC);
                 }
                 finally {
                     DeleteTestAccount(sageConn);
@@ -161,17 +112,14 @@ namespace Tests.Sage {
             using (SageConnection sageConn = Open()) {
                 DeleteTestAccount(sageConn);
                 List<SageParameter> parameters = new List<SageParameter>();
-                parameters.Add(new SageParameter("@CT_Num", SageDbType.NChar, "FMARTIN"));
+                parameters.Add(new SageParameter("@CT_Num", SageDbType.NChar, "FINFOSYS"));
                 using (SageTransaction sageTran = new SageTransaction(sageConn)) {
-                    BankAccountRow row = new BankAccountRow();
-                    row["CT_Num"] = "FMARTIN";
-                    row["BT_Num"] = (short)9;
-                    row.Insert(sageConn, sageTran);
-                    Assert.Equal(1, SageObjectFileCollection<BankAccountRow>.GetCountByWhere(sageConn, sageTran, "WHERE CT_Num=@CT_Num", parameters));
+                    new F_BANQUET { CT_Num = "FINFOSYS", BT_Num = 9 }.Insert(sageConn, sageTran);
+                    Assert.Equal(3, SageObjectFileCollection<F_BANQUET>.GetCountByWhere(sageConn, sageTran, "WHERE CT_Num=@CT_Num", parameters));
                     sageTran.Rollback();
                 }
-                Assert.Equal(0, SageObjectFileCollection<BankAccountRow>.GetCountByWhere(sageConn, null, "WHERE CT_Num=@CT_Num", parameters));
-                SageObjectNotFoundException e = Assert.Throws<SageObjectNotFoundException>(() => new BankAccountRow(sageConn, null, "FMARTIN", 9));
+                Assert.Equal(2, SageObjectFileCollection<F_BANQUET>.GetCountByWhere(sageConn, null, "WHERE CT_Num=@CT_Num", parameters));
+                SageObjectNotFoundException e = Assert.Throws<SageObjectNotFoundException>(() => new F_BANQUET(sageConn, "FINFOSYS", 9));
                 Assert.Contains("F_BANQUET", e.Message);
             }
         }

@@ -53,7 +53,6 @@ namespace Virement_100.Forms.Setting
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = global::Virement_100.Properties.Resources.OKImage;
             this.btnOK.Appearance = appearance2;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(251, 142);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 24);
@@ -176,7 +175,6 @@ namespace Virement_100.Forms.Setting
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Compte bancaire de : {0} - {1}";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TiersBankAccountDialog_FormClosing);
             this.Load += new System.EventHandler(this.TiersBankAccountDialog_Load);
             this.gbBankAccount.ResumeLayout(false);
             this.gbBankAccount.PerformLayout();

@@ -28,7 +28,6 @@ namespace Virement_100.Forms.Setting
 
             _mode = mode;
             _tiersBankAccount = tiersBankAccount;
-            _canClose = true;
         }
 
         #endregion
@@ -58,26 +57,21 @@ namespace Virement_100.Forms.Setting
             ((IRefreshable)this).Refresh();
 
             // ReSharper disable PossibleInvalidOperationException
+            // Selected by index: the cached company currency may be an object of an earlier load.
             if (_mode == FormOpenMode.Add)
-                cbCurrency.SelectedItem = Program.DeviseDossier;
+                cbCurrency.SelectedValue = Program.DeviseDossier.cbIndice;
             // ReSharper restore PossibleInvalidOperationException
             else
                 FillFields();
         }
 
-        private void TiersBankAccountDialog_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // A refused close is cancelled once, then the flag resets so Cancel and the close box
-            // still work.
-            e.Cancel = !_canClose;
-            _canClose = true;
-        }
-
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // OK carries DialogResult.OK, so the dialog closes after this handler unless
-            // validation or saving fails. Save runs only when CheckFields passes.
-            _canClose = CheckFields() && Save();
+            // The dialog closes with OK only when validation and saving succeed (OK carries no
+            // DialogResult: Mono closes a dialog as soon as it is set, before this handler runs).
+            // Save runs only when CheckFields passes.
+            if (CheckFields() && Save())
+                DialogResult = DialogResult.OK;
         }
 
         #endregion
@@ -91,10 +85,10 @@ namespace Virement_100.Forms.Setting
             tbTitle.Text = _tiersBankAccount.BT_Intitule;
             tbBankAccount.Text = _tiersBankAccount.BT_Compte;
             tbBIC.Text = _tiersBankAccount.BT_BIC;
-            // Null when the account's currency is not in the list; CheckFields then blocks saving
-            // until one is picked.
-            cbCurrency.SelectedItem =
-                Program.Currencies.Where(c => c.cbIndice == _tiersBankAccount.GetF_BANQUET().N_Devise).FirstOrDefault();
+            // An index matching no listed currency (0 in Sage) is the company currency, as the
+            // list shows it.
+            cbCurrency.SelectedValue =
+                (Program.Currencies.Where(c => c.cbIndice == _tiersBankAccount.GetF_BANQUET().N_Devise).FirstOrDefault() ?? Program.DeviseDossier).cbIndice;
         }
 
         private bool CheckFields()
@@ -152,8 +146,9 @@ namespace Virement_100.Forms.Setting
                     F_BANQUET tiersbankAccount = new F_BANQUET();
                     tiersbankAccount.CT_Num = _tiersBankAccount.CT_Num;
 
-                    // Over ODBC no transaction is opened and BT_Num is inserted as 0; the
-                    // transaction stays null through Insert and any rollback.
+                    // Over ODBC no transaction is opened and BT_Num is inserted as 0: Sage numbers
+                    // the account and makes a tiers' first account its main one. The transaction
+                    // stays null through Insert and any rollback.
                     if (Program.SageConnectionType == SageConnectionType.ODBC)
                         tiersbankAccount.BT_Num = 0;
                     else
@@ -225,7 +220,7 @@ namespace Virement_100.Forms.Setting
                         _tiersBankAccount.GetF_BANQUET().BT_Compte = tbBankAccount.Text;
                     if (_tiersBankAccount.BT_BIC != tbBIC.Text)
                         _tiersBankAccount.GetF_BANQUET().BT_BIC = tbBIC.Text;
-                    if (_tiersBankAccount.N_Devise != (short)cbCurrency.SelectedValue)
+                    if (_tiersBankAccount.Currency != ((P_DEVISE)cbCurrency.SelectedItem).D_CodeISO)
                         _tiersBankAccount.GetF_BANQUET().N_Devise = (short)cbCurrency.SelectedValue;
 
                     if (_tiersBankAccount.GetF_BANQUET().HasUpdates)
@@ -297,7 +292,6 @@ namespace Virement_100.Forms.Setting
 
         private FormOpenMode _mode;
         private TiersBankAccount _tiersBankAccount;
-        private bool _canClose;
 
         #endregion
     }

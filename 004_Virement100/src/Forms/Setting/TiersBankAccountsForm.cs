@@ -253,9 +253,10 @@ namespace Virement_100.Forms.Setting
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                 {
-                    // Sage data is reloaded only over a SQL Server connection; otherwise only the
-                    // parent's lists are reloaded.
-                    if (Program.SageConnectionType == Pro.Sage.Data.SageConnectionType.SQLServer)
+                    // Sage data is reloaded after an added account (which only Sage numbers and may
+                    // make the main one) or over a SQL Server connection; otherwise only the parent's
+                    // lists are reloaded.
+                    if (mode == FormOpenMode.Add || Program.SageConnectionType == Pro.Sage.Data.SageConnectionType.SQLServer)
                     {
                         if (_type == CT_Type.Supplier)
                         {

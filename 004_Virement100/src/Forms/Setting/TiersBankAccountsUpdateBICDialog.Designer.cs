@@ -46,7 +46,6 @@ namespace Virement_100.Forms.Setting
             this.btnOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             appearance2.Image = global::Virement_100.Properties.Resources.OKImage;
             this.btnOK.Appearance = appearance2;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Location = new System.Drawing.Point(111, 90);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 24);
@@ -116,7 +115,6 @@ namespace Virement_100.Forms.Setting
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Mettre à jour les codes BIC : {0}";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TiersBankAccountsUpdateBICDialog_FormClosing);
             this.Load += new System.EventHandler(this.TiersBankAccountsUpdateBICDialog_Load);
             this.gbBIC.ResumeLayout(false);
             this.gbBIC.PerformLayout();

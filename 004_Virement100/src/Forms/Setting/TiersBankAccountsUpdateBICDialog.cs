@@ -15,14 +15,12 @@ namespace Virement_100.Forms.Setting
     public partial class TiersBankAccountsUpdateBICDialog : Form
     {
         private CT_Type _type;
-        private bool _canClose;
 
         public TiersBankAccountsUpdateBICDialog(CT_Type type)
         {
             InitializeComponent();
 
             _type = type;
-            _canClose = true;
         }
 
         private void TiersBankAccountsUpdateBICDialog_Load(object sender, EventArgs e)
@@ -34,16 +32,11 @@ namespace Virement_100.Forms.Setting
             cbOldBIC.DataSource = GetBankAccounts().Select(b => b.BT_BIC).Where(b => !string.IsNullOrEmpty(b)).Distinct().OrderBy(b => b).ToList();
         }
 
-        private void TiersBankAccountsUpdateBICDialog_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            // A refused close is cancelled once, as in TiersBankAccountDialog.
-            e.Cancel = !_canClose;
-            _canClose = true;
-        }
-
         private void btnOK_Click(object sender, EventArgs e)
         {
-            _canClose = CheckFields() && Save();
+            // Closes with OK only once saved, as in TiersBankAccountDialog.
+            if (CheckFields() && Save())
+                DialogResult = DialogResult.OK;
         }
 
         private List<F_BANQUET> GetBankAccounts()
