@@ -397,6 +397,15 @@ namespace Virement_100.Properties {
         }
 
         /// <summary>
+        ///   Recherche une chaîne localisée semblable à Le tiers {0} n'a aucun compte bancaire : ses écritures ne peuvent pas être associées à un compte bancaire de la société..
+        /// </summary>
+        internal static string ExceptionTiersNoBankAccountFormat {
+            get {
+                return ResourceManager.GetString("ExceptionTiersNoBankAccountFormat", resourceCulture);
+            }
+        }
+
+        /// <summary>
         ///   Recherche une chaîne localisée semblable à Le total en devise des écritures groupées « {0} » est nul : la moyenne pondérée des parités ne peut pas être calculée..
         /// </summary>
         internal static string ExceptionTotalGroupedEquals0Format {

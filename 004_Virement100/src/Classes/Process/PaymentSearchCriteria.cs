@@ -121,8 +121,9 @@ namespace Virement_100.Classes.Process
             where += " AND EC_Lettre = 0";
 
             where += " AND " + GetWhereTiers();
-            where += " AND " + GetWherePaymentMeans();
-            where += " AND " + GetWhereJournalCodes();
+            // An empty payment means or journal list gives an empty text: no filter on it.
+            foreach (string filter in new[] { GetWherePaymentMeans(), GetWhereJournalCodes() }.Where(f => f.Length > 0))
+                where += " AND " + filter;
 
             return where;
         }
@@ -221,7 +222,7 @@ namespace Virement_100.Classes.Process
 
             if (where.EndsWith("("))
             {
-                where = where.Substring(0, where.Length - 12);
+                where = where.Substring(0, where.Length - 17);
 
                 if (where.Length > 0)
                 {

@@ -338,6 +338,12 @@ namespace Virement_100.Forms.Process
                             bankEntries.AddEntry(entry);
 
                             TiersBankAccount bankAccount = GetBankAccount(entry);
+                            // A tiers without a bank account cannot be paid from the new group.
+                            if (bankAccount == null)
+                            {
+                                bankEntries.RemoveEntry(entry);
+                                throw new Exception(string.Format(Resources.ExceptionTiersNoBankAccountFormat, entry.CT_Num));
+                            }
                             entry.TiersBankAccount = bankAccount.BT_Num;
                         }
                         catch (Exception ex)
@@ -345,8 +351,9 @@ namespace Virement_100.Forms.Process
                             Program.ShowExceptions(this, ex);
                             // On failure the cell goes back to the empty account. The entry was
                             // already removed from its old group before the update, so it is left
-                            // out of every bank group.
+                            // out of every bank group, and its tiers no longer counts it as paid.
                             e.Cell.Value = Program.EmptyCompanyBankAccount.EB_No;
+                            tiersEntries.CalculateTotals();
                         }
                     }
 
