@@ -22,14 +22,14 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                 writer.WriteAttributeString("xmlns", "ss", null, SpreadsheetNamespace);
                 writer.WriteStartElement(string.Empty, "Styles", SpreadsheetNamespace);
                 writer.WriteStartElement(string.Empty, "Style", SpreadsheetNamespace);
-                writer.WriteAttributeString("ID", SpreadsheetNamespace, "Header");
+                writer.WriteAttributeString("ss", "ID", SpreadsheetNamespace, "Header");
                 writer.WriteStartElement(string.Empty, "Font", SpreadsheetNamespace);
-                writer.WriteAttributeString("Bold", SpreadsheetNamespace, "1");
+                writer.WriteAttributeString("ss", "Bold", SpreadsheetNamespace, "1");
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteEndElement();
                 writer.WriteStartElement(string.Empty, "Worksheet", SpreadsheetNamespace);
-                writer.WriteAttributeString("Name", SpreadsheetNamespace, "Feuil1");
+                writer.WriteAttributeString("ss", "Name", SpreadsheetNamespace, "Feuil1");
                 writer.WriteStartElement(string.Empty, "Table", SpreadsheetNamespace);
                 if (grid.DisplayLayout.Bands.Count > 0)
                 {
@@ -75,15 +75,15 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
                 writer.WriteStartElement(string.Empty, "Cell", SpreadsheetNamespace);
                 if (first && depth > 0)
                 {
-                    writer.WriteAttributeString("Index", SpreadsheetNamespace, (depth + 1).ToString(CultureInfo.InvariantCulture));
+                    writer.WriteAttributeString("ss", "Index", SpreadsheetNamespace, (depth + 1).ToString(CultureInfo.InvariantCulture));
                 }
                 if (styleId != null)
                 {
-                    writer.WriteAttributeString("StyleID", SpreadsheetNamespace, styleId);
+                    writer.WriteAttributeString("ss", "StyleID", SpreadsheetNamespace, styleId);
                 }
                 first = false;
                 writer.WriteStartElement(string.Empty, "Data", SpreadsheetNamespace);
-                writer.WriteAttributeString("Type", SpreadsheetNamespace, IsNumber(value) ? "Number" : "String");
+                writer.WriteAttributeString("ss", "Type", SpreadsheetNamespace, IsNumber(value) ? "Number" : "String");
                 writer.WriteString(Convert.ToString(value, CultureInfo.InvariantCulture));
                 writer.WriteEndElement();
                 writer.WriteEndElement();

@@ -297,7 +297,7 @@ namespace Virement_100.Classes.Manager
             {
                 // Returns true only when the user confirms with OK; the caller decides whether to
                 // reapply the layout.
-                return customizeListForm.ShowDialog() == DialogResult.OK;
+                return customizeListForm.ShowDialog(form) == DialogResult.OK;
             }
         }
 

@@ -48,7 +48,8 @@ namespace Virement_100.Forms.Process
             this.Name = "PaymentPreparationReportPreviewForm";
             this.Text = "Aperçu : Préparation de paiement";
             this.Load += new System.EventHandler(this.PaymentPreparationReportPreviewForm_Load);
-            this.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.PaymentPreparationReportPreviewForm_PreviewKeyDown);
+            this.KeyPreview = true;
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PaymentPreparationReportPreviewForm_PreviewKeyDown);
             this.ResumeLayout(false);
 
         }
