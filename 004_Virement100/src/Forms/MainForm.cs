@@ -98,20 +98,26 @@ namespace Virement_100.Forms
                     ofd.InitialDirectory = PathUtils.GetFullPath(Settings.Default.SavesPath);
 
                     if (ofd.ShowDialog(this) == DialogResult.OK)
-                    {
-                        PaymentPreparation paymentPreparation;
-                        using (FileStream fStream = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read))
-                        {
-                            paymentPreparation = (PaymentPreparation)new BinaryFormatter().Deserialize(fStream);
-                        }
-                        ShowChildForm(new PaymentPreparationForm(paymentPreparation));
-                    }
+                        OpenPaymentPreparation(ofd.FileName);
                 }
             }
             catch (Exception exception)
             {
                 Program.ShowExceptions(this, exception);
             }
+        }
+
+        /// <summary>
+        /// Shows the saved preparation of fileName in a new preparation window.
+        /// </summary>
+        public void OpenPaymentPreparation(string fileName)
+        {
+            PaymentPreparation paymentPreparation;
+            using (FileStream fStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
+            {
+                paymentPreparation = (PaymentPreparation)new BinaryFormatter().Deserialize(fStream);
+            }
+            ShowChildForm(new PaymentPreparationForm(paymentPreparation));
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

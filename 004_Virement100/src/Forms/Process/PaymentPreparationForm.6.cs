@@ -467,7 +467,7 @@ namespace Virement_100.Forms.Process
             }
 
             string filename = string.Format(Virement_100.Properties.Resources.TxtFileNameFormat, Path.GetFileNameWithoutExtension(Program.OpenFile), DateTime.Now.ToString("yyyyMMdd_HHmmss"));
-            fullPath = fullPath + "\\" + filename;
+            fullPath = Path.Combine(fullPath, filename);
 
             List<F_ECRITUREC> F_ECRITUREC_ENTRIES = F_ECRITUREC.GenerateEntriesFromBankAccountsEntries(_bankAccountsEntries.Where(b => b.Entries.Count > 0).ToList());
             TxtFileGenerator.Generate(F_ECRITUREC_ENTRIES, fullPath);
@@ -481,10 +481,7 @@ namespace Virement_100.Forms.Process
 
             try
             {
-                if ( Program.SageConnectionType != SageConnectionType.ODBC)
-                {
-                    sageTransaction = new SageTransaction(Program.SageConnection);
-                }
+                sageTransaction = new SageTransaction(Program.SageConnection);
 
                 List<F_ECRITUREC> F_ECRITUREC_ENTRIES = F_ECRITUREC.GenerateEntriesFromBankAccountsEntries(_bankAccountsEntries.Where(b => b.Entries.Count > 0 ).ToList());
                 foreach ( F_ECRITUREC ecriture in F_ECRITUREC_ENTRIES )
@@ -495,17 +492,13 @@ namespace Virement_100.Forms.Process
                     ecriture.Insert(Program.SageConnection, sageTransaction);
                 }
 
-                // Committed only after every entry has been inserted, so on a SQL Server connection
-                // the whole batch is written or none of it is.
-                if (Program.SageConnectionType != Pro.Sage.Data.SageConnectionType.ODBC)
-                {
-                    sageTransaction.Commit();
-                }
+                // Committed only after every entry has been inserted, so the whole batch is written
+                // or none of it is.
+                sageTransaction.Commit();
             }
             catch ( Exception e )
             {
-                // The transaction is rolled back only when one was opened; with an ODBC
-                // connection, entries inserted before the failure remain in place.
+                // The transaction is rolled back, so no entry inserted before the failure remains.
                 if ( sageTransaction != null )
                 {
                     sageTransaction.Rollback();

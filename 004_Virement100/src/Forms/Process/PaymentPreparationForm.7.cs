@@ -59,7 +59,7 @@ namespace Virement_100.Forms.Process {
 
 		/// <summary>
 		/// Each grid's layout is saved under two indexes, 0 and 1; loading reads the same four
-		/// pairs back.
+		/// pairs back. The settings are then written to disk, so the layouts are kept between runs.
 		/// </summary>
 		private void SaveUltragridsSettings() {
 			UserSettingsManager.Instance.SaveListUserSettings( this, ugTiersEntries, 0 );
@@ -67,6 +67,7 @@ namespace Virement_100.Forms.Process {
 
 			UserSettingsManager.Instance.SaveListUserSettings( this, ugBankAccountsEntries, 0 );
 			UserSettingsManager.Instance.SaveListUserSettings( this, ugBankAccountsEntries, 1 );
+			Properties.Settings.Default.Save();
 		}
 
 		#endregion
@@ -90,7 +91,7 @@ namespace Virement_100.Forms.Process {
 			var sepaFileName = string.Format( Properties.Resources.SepaXmlFileNameFormat, Path.GetFileNameWithoutExtension( Program.OpenFile ), DateTime.Now.ToString( "yyyyMMdd_HHmmss" ) );
 
 			// On modifie le dossier Sepa pour ajouter le fichier de destination
-			sepaDirPath += "\\" + sepaFileName;
+			sepaDirPath = Path.Combine( sepaDirPath, sepaFileName );
 
 			// On lance la génération du fichier Sepa.xml
 			var sepaBuilder = new SEPACreditTransferBuilder();
