@@ -116,6 +116,17 @@ namespace Virement100.Tests.App
         }
 
         [Fact]
+        public void Link_AllCurrenciesDifferentIsRefused()
+        {
+            // A GBP bill on the USD account of a EUR company.
+            PaymentPreparationForm form = null;
+            List<string> messages = PreparationJobsTests.Messages(() => form = Prepare(_mainForm, ("FLONDON", 2)));
+
+            Assert.Equal(new[] { string.Format(Resources.ExceptionString3DifferentsCurrenciesConfiguration, "EUR", "USD", "GBP") }, messages);
+            Assert.Empty(Bank(form, 2).Entries);
+        }
+
+        [Fact]
         public void SavedPreparation_ReopensWithTheSameEntriesAndBankData()
         {
             PaymentPreparationForm form = Prepare(_mainForm, ("FINFOSYS", 1), ("FACME", 2));
