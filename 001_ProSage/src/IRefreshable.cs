@@ -1,13 +1,11 @@
-namespace Pro
-{
+namespace Pro {
     /// <summary>
-    /// Objet (fenêtre, liste) dont l'affichage peut être rechargé à la demande, par exemple après
-    /// une modification faite dans une autre fenêtre.
+    /// An object (window, list) whose display can be reloaded on demand, for example after a
+    /// change made in another window.
     /// </summary>
-    public interface IRefreshable
-    {
+    public interface IRefreshable {
         /// <summary>
-        /// Recharge les données affichées.
+        /// Reloads the displayed data.
         /// </summary>
         void Refresh();
     }

@@ -167,23 +167,23 @@ namespace ProCurrencyRate
             if(!(date >= derniereDate && date <= dateAncienne + max3Jours))
                 throw new Exception(String.Format(Properties.Resources.DateOutOfRange, date.ToShortDateString(),derniereDate.ToShortDateString(),dateAncienne.ToShortDateString()));
 
-            // A date on or after the first child's date, up to 3 days past it, resolves to that
-            // date. This covers weekends and holidays with no publication. For example,
+            // A date strictly after the first child's date and less than 3 days past it resolves
+            // to that date. This covers weekends and holidays with no publication. For example,
             // 2013-12-14 gives 2013-12-13, a gap of 1 day.
-            if (date - dateAncienne <= max3Jours && date >= dateAncienne)//3secu j max de récup en cas de gmt non contigüe
+            if (date - dateAncienne < max3Jours && date > dateAncienne)//3secu j max de récup en cas de gmt non contigüe
                 return dateAncienne;//évite les comparaison gmt car on a déjà le plus recent à notre disposition
 
             //parcourir pour avoir le dernier GMT <= date.
             XmlNode nodeComparable = nodeDateIntervalRacine.LastChild;
             string nodeTmp = null;
             // The walk runs from the last child toward the first while the entries are not later
-            // than the requested date. nodeTmp keeps the last entry passed before stepping back.
+            // than the requested date. nodeTmp keeps the last entry passed, the first child too.
             while (GetDate(nodeComparable.Attributes[TIME_ATTRIBUTENAME].Value) <= date)
             {
+                nodeTmp = nodeComparable.Attributes[TIME_ATTRIBUTENAME].Value;
                 // Stopping at the first child keeps PreviousSibling from returning null.
                 if (nodeComparable == nodeDateIntervalRacine.FirstChild)
                     break;
-                nodeTmp = nodeComparable.Attributes[TIME_ATTRIBUTENAME].Value;
                 nodeComparable = nodeComparable.PreviousSibling;
             }
             return GetDate(nodeTmp);

@@ -38,8 +38,8 @@ namespace Virement_100
         #region private static fields
 
         /// <summary>
-        /// Cached by DeviseDossier on first read; it is never reset, so a later change of Dossier
-        /// or Currencies keeps the old currency.
+        /// Cached by DeviseDossier on first read; it is read again once Currencies is reloaded (a
+        /// company opened again).
         /// </summary>
         private static P_DEVISE _deviseDossier = null;
 
@@ -117,7 +117,7 @@ namespace Virement_100
         internal static P_DEVISE DeviseDossier
         {
             get { 
-                if(_deviseDossier == null)
+                if(_deviseDossier == null || !Currencies.Contains(_deviseDossier))
                 {
                     _deviseDossier = Currencies.Where(c => c.cbIndice == Dossier.N_DeviseCompte).First();
                 }

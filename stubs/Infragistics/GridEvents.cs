@@ -72,10 +72,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         public BeforeCellUpdateEventArgs(UltraGridCell cell, object newValue) : base(cell)
         {
-            NewValue = newValue;
         }
-
-        public object NewValue { get; private set; }
     }
 
     #endregion
@@ -165,13 +162,11 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum AllowColSizing
     {
-        Default,
         Free
     }
 
     public enum AllowMultiCellOperation
     {
-        Default,
         Copy
     }
 
@@ -185,19 +180,16 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum ColumnStyle
     {
-        Default,
         DropDownList
     }
 
     public enum FilterUIType
     {
-        Default,
         FilterRow
     }
 
     public enum HeaderClickAction
     {
-        Default,
         SortMulti
     }
 
@@ -210,13 +202,11 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum ScrollBounds
     {
-        Default,
         ScrollToFill
     }
 
     public enum ScrollStyle
     {
-        Default,
         Immediate
     }
 
@@ -228,7 +218,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum ShowExpansionIndicator
     {
-        Default,
         CheckOnExpand
     }
 
@@ -239,7 +228,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum SummaryDisplayAreas
     {
-        Default,
         Bottom
     }
 
@@ -255,7 +243,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum ViewStyleBand
     {
-        Default,
         OutlookGroupBy
     }
 

@@ -89,7 +89,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class BandsCollection : IEnumerable<UltraGridBand>
+    public class BandsCollection
     {
         internal readonly List<UltraGridBand> Items = new List<UltraGridBand>();
 
@@ -117,16 +117,6 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 return band;
             }
-        }
-
-        public IEnumerator<UltraGridBand> GetEnumerator()
-        {
-            return Items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return GetEnumerator();
         }
     }
 

@@ -31,11 +31,6 @@ namespace Infragistics.Win.UltraWinGrid
             get { return _rows.Count; }
         }
 
-        public UltraGridRow this[int index]
-        {
-            get { return _rows[index]; }
-        }
-
         public void Refresh(RefreshRow action)
         {
             Refresh(action, false);
@@ -207,7 +202,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         internal void LoadChildren(List<UltraGridRow> initializedRows)
         {
-            List<UltraGridBand> bands = _grid.DisplayLayout.Bands.Where(b => b.ParentBand == Band).ToList();
+            List<UltraGridBand> bands = _grid.DisplayLayout.Bands.Items.Where(b => b.ParentBand == Band).ToList();
             _childBands.Items.RemoveAll(c => !bands.Contains(c.Band));
             foreach (UltraGridBand band in bands)
             {

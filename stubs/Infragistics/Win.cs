@@ -68,13 +68,6 @@ namespace Infragistics.Win
     {
         private readonly ValueListItemsCollection _valueListItems = new ValueListItemsCollection();
 
-        public ValueList(string key)
-        {
-            Key = key;
-        }
-
-        public string Key { get; private set; }
-
         public ValueListItemsCollection ValueListItems
         {
             get { return _valueListItems; }
@@ -111,7 +104,7 @@ namespace Infragistics.Win
     {
         public ValueList Add(string key)
         {
-            ValueList valueList = new ValueList(key);
+            ValueList valueList = new ValueList();
             Add(valueList);
             return valueList;
         }
@@ -126,45 +119,38 @@ namespace Infragistics.Win
 
     public enum GradientAlignment
     {
-        Default,
         Element
     }
 
     public enum GradientStyle
     {
-        Default,
         Horizontal,
         Vertical
     }
 
     public enum HAlign
     {
-        Default,
         Center
     }
 
     public enum VAlign
     {
-        Default,
         Middle
     }
 
     public enum HeaderStyle
     {
-        Default,
         WindowsXPCommand,
         XPThemed
     }
 
     public enum TextTrimming
     {
-        Default,
         EllipsisCharacter
     }
 
     public enum UIElementBorderStyle
     {
-        Default,
         Dotted,
         Solid
     }

@@ -44,7 +44,7 @@ namespace Microsoft.Reporting.WinForms
         public void RefreshReport()
         {
             List<string> lines = new List<string> { _localReport.DisplayName, _localReport.ReportPath };
-            lines.AddRange(_localReport.Parameters.Select(p => p.Name + " : " + string.Join(", ", p.Values)));
+            lines.AddRange(_localReport.Parameters.Select(p => p.Name + " : " + p.Value));
             _parameters.Lines = lines.ToArray();
             _tables.Controls.Clear();
             foreach (ReportDataSource dataSource in _localReport.DataSources)
@@ -102,16 +102,15 @@ namespace Microsoft.Reporting.WinForms
         public ReportParameter(string name, string value)
         {
             Name = name;
-            Values = new[] { value };
+            Value = value;
         }
 
         public string Name { get; private set; }
-        public string[] Values { get; private set; }
+        internal string Value { get; private set; }
     }
 
     public enum DisplayMode
     {
-        Normal,
         PrintLayout
     }
 

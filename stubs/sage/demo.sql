@@ -2,11 +2,8 @@
 -- Dates follow CURRENT_DATE: invoices of the previous and current month, due this month and next,
 -- bank entries of the current fiscal year (which starts on January 1st).
 
-INSERT INTO P_DOSSIER (cbIndice, D_RaisonSoc, D_Adresse, D_CodePostal, D_Ville, D_Pays, D_Siret,
-    D_Identifiant, D_Ape, N_DeviseCompte, D_DebutExo01, D_FinExo01, D_DebutExo02, D_FinExo02)
-SELECT 1, 'Démo SARL', '10 avenue des Champs-Élysées', '75008', 'Paris', 'France', '12345678200010',
-    'FR11123456782', '6201Z', 1, (y - interval '1 year')::date, (y - 1)::date, y,
-    (y + interval '1 year')::date - 1
+INSERT INTO P_DOSSIER (cbIndice, D_RaisonSoc, D_Siret, D_Identifiant, N_DeviseCompte, D_DebutExo01, D_DebutExo02)
+SELECT 1, 'Démo SARL', '12345678200010', 'FR11123456782', 1, (y - interval '1 year')::date, y
 FROM (SELECT date_trunc('year', CURRENT_DATE)::date y) d;
 
 INSERT INTO P_DEVISE VALUES

@@ -7,17 +7,10 @@
 CREATE TABLE P_DOSSIER (
     cbIndice smallint PRIMARY KEY,
     D_RaisonSoc varchar(35),
-    D_Adresse varchar(35),
-    D_Complement varchar(35),
-    D_CodePostal varchar(9),
-    D_Ville varchar(35),
-    D_Pays varchar(35),
     D_Siret varchar(15),
     D_Identifiant varchar(25),
-    D_Ape varchar(7),
     N_DeviseCompte smallint,
-    D_DebutExo01 date, D_DebutExo02 date, D_DebutExo03 date, D_DebutExo04 date, D_DebutExo05 date,
-    D_FinExo01 date, D_FinExo02 date, D_FinExo03 date, D_FinExo04 date, D_FinExo05 date
+    D_DebutExo01 date, D_DebutExo02 date, D_DebutExo03 date, D_DebutExo04 date, D_DebutExo05 date
 );
 
 CREATE TABLE P_DEVISE (

@@ -15,6 +15,7 @@ using Virement_100.Forms;
 using Virement_100.Forms.Process;
 using Virement_100.Properties;
 using Xunit;
+using static Virement100.Tests.App.PreparationJobsTests;
 
 namespace Virement100.Tests.App
 {
@@ -161,11 +162,6 @@ namespace Virement100.Tests.App
                 ((ToolStripMenuItem)PreparationJobsTests.Menu(grid, "linkBankAccountToolStripMenuItem")).DropDownItems.Cast<ToolStripItem>().Single(i => (int)i.Tag == link.bank).PerformClick();
             }
             return form;
-        }
-
-        private static PaymentPreparationBankAccountEntries Bank(PaymentPreparationForm form, int ebNo)
-        {
-            return form.BankAccountsEntries.Cast<PaymentPreparationBankAccountEntries>().Single(b => b.EB_No == ebNo);
         }
 
         private static List<SageParameter> Parameters(object value)

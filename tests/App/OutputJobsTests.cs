@@ -16,6 +16,7 @@ using Virement_100.Forms.Setting;
 using Virement_100.Properties;
 using Virement_100.UserControls;
 using Xunit;
+using static Virement100.Tests.App.PreparationJobsTests;
 
 namespace Virement100.Tests.App
 {
@@ -56,22 +57,6 @@ namespace Virement100.Tests.App
         }
 
         /// <summary>
-        /// Searches with the dialog's default criteria, as "Rechercher les paiements" then "Rechercher" do.
-        /// </summary>
-        private static PaymentPreparationForm Search(MainForm mainForm)
-        {
-            WhenShown(f => f is PaymentSearchCriteriaDialog, dialog => ((Button)dialog.AcceptButton).PerformClick());
-            mainForm.OpenPaymentSearchCriteriaDialog(null);
-            return mainForm.MdiChildren.OfType<PaymentPreparationForm>().Single(f => !f.IsDisposed);
-        }
-
-        private static UltraGrid Grid(Form form, string name)
-        {
-            Application.DoEvents();
-            return (UltraGrid)form.Controls.Find(name, true).Single();
-        }
-
-        /// <summary>
         /// Selects the grid lines that show one of texts, as clicks do.
         /// </summary>
         private static void Select(UltraGrid grid, params string[] texts)
@@ -80,11 +65,6 @@ namespace Virement100.Tests.App
             foreach (DataGridViewRow line in grid.Controls.OfType<DataGridView>().Single().Rows)
                 line.Selected = line.Cells.Cast<DataGridViewCell>().Any(c => texts.Contains(c.Value as string));
             Application.DoEvents();
-        }
-
-        private static ToolStripItem Menu(ToolStripItemCollection items, string name)
-        {
-            return items.Cast<ToolStripItem>().Select(i => i.Name == name || i.Text == name ? i : i is ToolStripMenuItem ? Menu(((ToolStripMenuItem)i).DropDownItems, name) : null).FirstOrDefault(i => i != null);
         }
 
         [Fact]
@@ -99,7 +79,7 @@ namespace Virement100.Tests.App
                     PaymentPreparationForm form = Search(mainForm);
                     UltraGrid grid = Grid(form, "ugTiersEntries");
                     Select(grid, "FACME", "FBUREAU");
-                    Menu(grid.ContextMenuStrip.Items, "BNP Paribas - BNP EUR").PerformClick();
+                    Menu(grid, "BNP Paribas - BNP EUR").PerformClick();
 
                     ChooseFile(Path.Combine(DemoCompany.Root(), "004_Virement100", "Reports", "PaymentPreparation.rdlc"));
                     ((Button)form.Controls.Find("btnPrint", true).Single()).PerformClick();
@@ -164,7 +144,7 @@ namespace Virement100.Tests.App
                     mainForm.Show();
                     PaymentPreparationForm form = Search(mainForm);
                     UltraGrid grid = Grid(form, "ugTiersEntries");
-                    Menu(grid.ContextMenuStrip.Items, "expandAllToolStripMenuItem").PerformClick();
+                    Menu(grid, "expandAllToolStripMenuItem").PerformClick();
                     Select(grid, "INV-10442");
                     // The discount rate column is shown and moved first; the mandatory currency column stays shown.
                     WhenShown(f => f is CustomizeListForm, dialog =>
@@ -177,7 +157,7 @@ namespace Virement100.Tests.App
                             dialog.Controls.OfType<Button>().Single(b => b.Text == "&Monter").PerformClick();
                         ((Button)dialog.AcceptButton).PerformClick();
                     });
-                    Menu(grid.ContextMenuStrip.Items, "customUgTierEntriesColumnToolStripMenuItem").PerformClick();
+                    Menu(grid, "customUgTierEntriesColumnToolStripMenuItem").PerformClick();
                     grid.DisplayLayout.Bands[0].Columns["CT_Intitule"].Width = 321;
                     form.Close();
 

@@ -5,7 +5,6 @@ namespace Tests.Sage {
     using System.Globalization;
     using System.IO;
     using System.Linq;
-    using System.Runtime.CompilerServices;
     using System.Threading;
     using Pro.Sage;
     using Pro.Sage.Data;
@@ -17,13 +16,9 @@ namespace Tests.Sage {
     /// Pro.Sage over ODBC against the Sage stand-in (stubs/sage/setup.sh must have run), with 004's F_BANQUET.
     /// </summary>
     public class SageDataTests {
-        private static string Root([CallerFilePath] string path = "") {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(path), "..", ".."));
-        }
-
         private static SageConnection Open() {
             Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(Path.GetTempPath(), "sagedatatests.odbc.ini"));
-            new SageOdbcDataSourceManager().ConfigSageUserDsn("SAGE Comptabilite 100", "Virement100Tests", Path.Combine(Root(), "stubs", "sage", "DEMO.mae"));
+            new SageOdbcDataSourceManager().ConfigSageUserDsn("SAGE Comptabilite 100", "Virement100Tests", Path.Combine(Virement100.Tests.App.DemoCompany.Root(), "stubs", "sage", "DEMO.mae"));
             SageConnection sageConn = new SageConnection(SageConnectionType.ODBC, "Dsn=Virement100Tests;uid=demo;pwd=demo");
             sageConn.Open();
             return sageConn;

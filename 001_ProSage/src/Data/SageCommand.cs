@@ -237,7 +237,7 @@ namespace Pro.Sage.Data {
                 param = _dbComm.CreateParameter();
                 param.ParameterName = sageParam.Name;
                 #region Type
-                // Char and VarChar both bind as DbType.String. Any other SageDbType throws
+                // Char, VarChar, NChar, NVarChar and SageText bind as DbType.String. Any other SageDbType throws
                 // ArgumentException for this parameter.
                 switch (sageParam.Type) {
                     case SageDbType.Char:

@@ -9,8 +9,6 @@ namespace Pro.Events {
 
         private long _steps;
 
-        private TimeSpan _elapsed;
-
         private string _text;
 
         /// <summary>
@@ -33,7 +31,6 @@ namespace Pro.Events {
         public ProgressEventArgs(long step, long steps, TimeSpan elapsed, string text) {
             _step = step;
             _steps = steps;
-            _elapsed = elapsed;
             _text = text;
         }
 
@@ -54,15 +51,6 @@ namespace Pro.Events {
         public long Steps {
             get {
                 return _steps;
-            }
-        }
-
-        /// <summary>
-        /// Gets the time elapsed since the work began.
-        /// </summary>
-        public TimeSpan Elapsed {
-            get {
-                return _elapsed;
             }
         }
 

@@ -1,20 +1,17 @@
-using System;
-using System.Runtime.InteropServices;
+namespace Pro.Reflection {
+    using System;
+    using System.Runtime.InteropServices;
 
-namespace Pro.Reflection
-{
     /// <summary>
-    /// Informations lues sur l'assembly d'un type.
+    /// Information read from the assembly of a type.
     /// </summary>
-    public static class Assembly
-    {
+    public static class Assembly {
         /// <summary>
-        /// Renvoie le Guid déclaré par l'attribut GuidAttribute de l'assembly du type ; sans cet
-        /// attribut, le nom complet de l'assembly en tient lieu.
+        /// Returns the Guid declared by the GuidAttribute attribute of the type's assembly; without
+        /// this attribute, the full name of the assembly is used instead.
         /// </summary>
-        /// <param name="type">Un type de l'assembly.</param>
-        public static string GetAssemblyGuid(Type type)
-        {
+        /// <param name="type">A type of the assembly.</param>
+        public static string GetAssemblyGuid(Type type) {
             GuidAttribute guidAttribute = (GuidAttribute)Attribute.GetCustomAttribute(type.Assembly, typeof(GuidAttribute));
             return guidAttribute != null ? guidAttribute.Value : type.Assembly.FullName;
         }

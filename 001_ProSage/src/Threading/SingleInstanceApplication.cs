@@ -1,16 +1,14 @@
-using System;
-using System.IO;
+namespace Pro.Threading {
+    using System;
+    using System.IO;
 
-namespace Pro.Threading
-{
     /// <summary>
-    /// Garde d'instance unique : tant que l'objet n'est pas libéré, une autre copie de
-    /// l'application créée avec le même identifiant trouve IsRunning à vrai. La garde est un
-    /// verrou posé sur un fichier du dossier temporaire (un mutex nommé ne traverse pas les
-    /// processus sous Mono) ; le système le lève aussi si le processus s'arrête.
+    /// Single instance guard: as long as the object is not disposed, another copy of the
+    /// application created with the same identifier finds IsRunning true. The guard is a lock
+    /// held on a file in the temporary folder (a named mutex does not cross processes under
+    /// Mono); the system also releases it if the process stops.
     /// </summary>
-    public sealed class SingleInstanceApplication : IDisposable
-    {
+    public sealed class SingleInstanceApplication: IDisposable {
         #region Fields
 
         private FileStream _lockFile;
@@ -21,22 +19,18 @@ namespace Pro.Threading
         #region Constructor
 
         /// <summary>
-        /// Pose le verrou du fichier nommé d'après l'identifiant de l'application.
+        /// Takes the lock on the file named after the application identifier.
         /// </summary>
-        /// <param name="applicationId">Identifiant de l'application (son Guid par exemple).</param>
-        public SingleInstanceApplication(string applicationId)
-        {
+        /// <param name="applicationId">The application identifier (its Guid for example).</param>
+        public SingleInstanceApplication(string applicationId) {
             string lockPath = Path.Combine(Path.GetTempPath(), applicationId + ".lock");
-            try
-            {
+            try {
                 _lockFile = new FileStream(lockPath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 _lockFile.Lock(0, 1);
             }
-            catch (IOException)
-            {
-                // Le verrou est tenu par une autre instance.
-                if (_lockFile != null)
-                {
+            catch (IOException) {
+                // The lock is held by another instance.
+                if (_lockFile != null) {
                     _lockFile.Close();
                     _lockFile = null;
                 }
@@ -49,11 +43,12 @@ namespace Pro.Threading
         #region Properties
 
         /// <summary>
-        /// Vrai si une autre instance tenait déjà le verrou à la création de cet objet.
+        /// True if another instance already held the lock when this object was created.
         /// </summary>
-        public bool IsRunning
-        {
-            get { return _isRunning; }
+        public bool IsRunning {
+            get {
+                return _isRunning;
+            }
         }
 
         #endregion
@@ -61,12 +56,10 @@ namespace Pro.Threading
         #region IDisposable
 
         /// <summary>
-        /// Lève le verrou s'il a été obtenu et ferme le fichier.
+        /// Releases the lock if it was obtained and closes the file.
         /// </summary>
-        public void Dispose()
-        {
-            if (_lockFile != null)
-            {
+        public void Dispose() {
+            if (_lockFile != null) {
                 _lockFile.Unlock(0, 1);
                 _lockFile.Close();
                 _lockFile = null;

@@ -1,29 +1,25 @@
-using System;
+namespace Pro.UserSettings {
+    using System;
 
-namespace Pro.UserSettings
-{
     /// <summary>
-    /// Réglages d'une colonne de liste choisis par l'utilisateur : libellé, position, visibilité et
-    /// largeur. Enregistré dans les paramètres de l'application (sérialisation XML).
+    /// Settings of a list column chosen by the user: caption, position, visibility and width.
+    /// Saved in the application settings (XML serialization).
     /// </summary>
     [Serializable]
-    public class ColumnUserSettings
-    {
+    public class ColumnUserSettings {
         #region Constructors
 
         /// <summary>
-        /// Constructeur utilisé par la sérialisation XML.
+        /// Constructor used by XML serialization.
         /// </summary>
-        public ColumnUserSettings()
-        {
+        public ColumnUserSettings() {
         }
 
         /// <summary>
-        /// Crée les réglages de la colonne de clé donnée.
+        /// Creates the settings of the column with the given key.
         /// </summary>
-        /// <param name="key">Clé de la colonne.</param>
-        public ColumnUserSettings(string key)
-        {
+        /// <param name="key">The column key.</param>
+        public ColumnUserSettings(string key) {
             Key = key;
         }
 
@@ -32,32 +28,32 @@ namespace Pro.UserSettings
         #region Properties
 
         /// <summary>
-        /// Clé de la colonne dans sa bande.
+        /// The column key in its band.
         /// </summary>
         public string Key { get; set; }
 
         /// <summary>
-        /// Libellé affiché dans l'en-tête.
+        /// The caption displayed in the header.
         /// </summary>
         public string Caption { get; set; }
 
         /// <summary>
-        /// Une colonne obligatoire ne peut pas être masquée.
+        /// A mandatory column cannot be hidden.
         /// </summary>
         public bool Mandatory { get; set; }
 
         /// <summary>
-        /// Position d'affichage ; -1 pour une colonne masquée.
+        /// The display position; -1 for a hidden column.
         /// </summary>
         public int Index { get; set; }
 
         /// <summary>
-        /// Vrai si la colonne est affichée.
+        /// True if the column is displayed.
         /// </summary>
         public bool Visible { get; set; }
 
         /// <summary>
-        /// Largeur de la colonne.
+        /// The column width.
         /// </summary>
         public int Size { get; set; }
 

@@ -1,30 +1,26 @@
-using System;
-using System.Drawing;
+namespace Pro.UserSettings {
+    using System;
+    using System.Drawing;
 
-namespace Pro.UserSettings
-{
     /// <summary>
-    /// Position, taille et état agrandi d'un écran, enregistrés dans les paramètres de
-    /// l'application (sérialisation XML).
+    /// Position, size and maximized state of a screen, saved in the application settings (XML
+    /// serialization).
     /// </summary>
     [Serializable]
-    public class FormUserSettings
-    {
+    public class FormUserSettings {
         #region Constructors
 
         /// <summary>
-        /// Constructeur utilisé par la sérialisation XML.
+        /// Constructor used by XML serialization.
         /// </summary>
-        public FormUserSettings()
-        {
+        public FormUserSettings() {
         }
 
         /// <summary>
-        /// Crée les réglages de l'écran de clé donnée.
+        /// Creates the settings of the screen with the given key.
         /// </summary>
-        /// <param name="key">Clé de l'écran.</param>
-        public FormUserSettings(string key)
-        {
+        /// <param name="key">The screen key.</param>
+        public FormUserSettings(string key) {
             Key = key;
         }
 
@@ -33,22 +29,22 @@ namespace Pro.UserSettings
         #region Properties
 
         /// <summary>
-        /// Clé de l'écran.
+        /// The screen key.
         /// </summary>
         public string Key { get; set; }
 
         /// <summary>
-        /// Position de l'écran.
+        /// The screen position.
         /// </summary>
         public Point Location { get; set; }
 
         /// <summary>
-        /// Taille de l'écran.
+        /// The screen size.
         /// </summary>
         public Size Size { get; set; }
 
         /// <summary>
-        /// Vrai si l'écran est agrandi.
+        /// True if the screen is maximized.
         /// </summary>
         public bool Maximized { get; set; }
 

@@ -1,29 +1,27 @@
-using System;
-using System.Collections.Generic;
+namespace Pro.UserSettings {
+    using System;
+    using System.Collections.Generic;
 
-namespace Pro.UserSettings
-{
     /// <summary>
-    /// Réglages de tous les écrans, retrouvés par leur clé.
+    /// Settings of all the screens, found by their key.
     /// </summary>
     [Serializable]
-    public class FormUserSettingsCollection : List<FormUserSettings>
-    {
+    public class FormUserSettingsCollection: List<FormUserSettings> {
         /// <summary>
-        /// Réglages de l'écran de clé donnée, ou null.
+        /// The settings of the screen with the given key, or null.
         /// </summary>
-        /// <param name="key">Clé de l'écran.</param>
-        public FormUserSettings this[string key]
-        {
-            get { return Find(f => f.Key == key); }
+        /// <param name="key">The screen key.</param>
+        public FormUserSettings this[string key] {
+            get {
+                return Find(f => f.Key == key);
+            }
         }
 
         /// <summary>
-        /// Vrai si la collection contient des réglages de même clé.
+        /// True if the collection contains settings with the same key.
         /// </summary>
-        /// <param name="formUserSettings">Réglages dont seule la clé est comparée.</param>
-        public new bool Contains(FormUserSettings formUserSettings)
-        {
+        /// <param name="formUserSettings">The settings whose key alone is compared.</param>
+        public new bool Contains(FormUserSettings formUserSettings) {
             return Exists(f => f.Key == formUserSettings.Key);
         }
     }

@@ -1,31 +1,27 @@
-using System;
-using System.Collections.Generic;
+namespace Pro.UserSettings {
+    using System;
+    using System.Collections.Generic;
 
-namespace Pro.UserSettings
-{
     /// <summary>
-    /// Réglages utilisateur d'une liste (une bande d'une grille d'un écran) : ses colonnes.
+    /// User settings of a list (a band of a grid of a screen): its columns.
     /// </summary>
     [Serializable]
-    public class ListUserSettings
-    {
+    public class ListUserSettings {
         #region Constructors
 
         /// <summary>
-        /// Constructeur utilisé par la sérialisation XML.
+        /// Constructor used by XML serialization.
         /// </summary>
-        public ListUserSettings()
-        {
+        public ListUserSettings() {
             Columns = new List<ColumnUserSettings>();
         }
 
         /// <summary>
-        /// Crée les réglages, sans colonne, de la liste de clé donnée.
+        /// Creates the settings, without columns, of the list with the given key.
         /// </summary>
-        /// <param name="key">Clé de la liste.</param>
+        /// <param name="key">The list key.</param>
         public ListUserSettings(string key)
-            : this()
-        {
+            : this() {
             Key = key;
         }
 
@@ -34,17 +30,17 @@ namespace Pro.UserSettings
         #region Properties
 
         /// <summary>
-        /// Clé de la liste (écran, grille et bande).
+        /// The list key (screen, grid and band).
         /// </summary>
         public string Key { get; set; }
 
         /// <summary>
-        /// Titre de la liste.
+        /// The list title.
         /// </summary>
         public string Caption { get; set; }
 
         /// <summary>
-        /// Réglages des colonnes gérées.
+        /// The settings of the managed columns.
         /// </summary>
         public List<ColumnUserSettings> Columns { get; set; }
 

@@ -1,29 +1,27 @@
-using System;
-using System.Collections.Generic;
+namespace Pro.UserSettings {
+    using System;
+    using System.Collections.Generic;
 
-namespace Pro.UserSettings
-{
     /// <summary>
-    /// Réglages de toutes les listes, retrouvés par leur clé.
+    /// Settings of all the lists, found by their key.
     /// </summary>
     [Serializable]
-    public class ListUserSettingsCollection : List<ListUserSettings>
-    {
+    public class ListUserSettingsCollection: List<ListUserSettings> {
         /// <summary>
-        /// Réglages de la liste de clé donnée, ou null.
+        /// The settings of the list with the given key, or null.
         /// </summary>
-        /// <param name="key">Clé de la liste.</param>
-        public ListUserSettings this[string key]
-        {
-            get { return Find(l => l.Key == key); }
+        /// <param name="key">The list key.</param>
+        public ListUserSettings this[string key] {
+            get {
+                return Find(l => l.Key == key);
+            }
         }
 
         /// <summary>
-        /// Vrai si la collection contient des réglages de même clé.
+        /// True if the collection contains settings with the same key.
         /// </summary>
-        /// <param name="listUserSettings">Réglages dont seule la clé est comparée.</param>
-        public new bool Contains(ListUserSettings listUserSettings)
-        {
+        /// <param name="listUserSettings">The settings whose key alone is compared.</param>
+        public new bool Contains(ListUserSettings listUserSettings) {
             return Exists(l => l.Key == listUserSettings.Key);
         }
     }

@@ -187,8 +187,7 @@ namespace Virement_100.Forms
             Program.FileIsOpen = false;
             RefreshForms(RefreshType.OpenCloseFile);
 
-            Program.SageConnection = SageConnectionUtils.CreateAndOpen(SageConnectionType.ODBC, fileName, login, password);
-            Program.SageConnectionType = SageConnectionType.ODBC;
+            Program.SageConnection = SageConnectionUtils.CreateAndOpen(Program.SageConnectionType, fileName, login, password);
             Program.OpenFile = fileName;
             Program.Login = login;
             Program.Password = password;
@@ -267,8 +266,7 @@ namespace Virement_100.Forms
             }
             foreach (Form form in MdiChildren)
             {
-                if ((type == RefreshType.ReloadData && form is IRefreshable)
-                    || (type == RefreshType.CompanyBankAccount && form is CompanyBankAccountsForm)
+                if ((type == RefreshType.CompanyBankAccount && form is CompanyBankAccountsForm)
                     || (type == RefreshType.SupplierBankAccount && form is TiersBankAccountsForm && ((TiersBankAccountsForm)form).Type == CT_Type.Supplier)
                     || (type == RefreshType.EmployeeBankAccount && form is TiersBankAccountsForm && ((TiersBankAccountsForm)form).Type == CT_Type.Employee))
                     ((IRefreshable)form).Refresh();

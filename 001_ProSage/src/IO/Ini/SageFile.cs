@@ -7,8 +7,6 @@ namespace Pro.Sage.IO.Ini {
     public class SageFile {
         private string _path;
 
-        private SageFileType _fileType;
-
         private string _serveurSqlValue;
 
         /// <summary>
@@ -18,7 +16,6 @@ namespace Pro.Sage.IO.Ini {
         /// <param name="fileType">One of the <see cref="Pro.Sage.IO.Ini.SageFileType" /> values.</param>
         public SageFile(string path, SageFileType fileType) {
             _path = path;
-            _fileType = fileType;
         }
 
         /// <summary>

@@ -1,18 +1,15 @@
-using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Windows.Forms;
-using Pro.UserSettings;
+namespace Pro.Windows.Forms {
+    using System.Drawing;
+    using System.Linq;
+    using System.Windows.Forms;
+    using Pro.UserSettings;
 
-namespace Pro.Windows.Forms
-{
     /// <summary>
-    /// Choix des colonnes d'une liste : chaque colonne peut être affichée ou masquée (sauf les
-    /// colonnes obligatoires) et déplacée. Avec OK, la visibilité et la position sont écrites dans
-    /// les réglages de la liste ; avec Annuler, rien ne change.
+    /// Choice of the columns of a list: each column can be shown or hidden (except the mandatory
+    /// columns) and moved. With OK, the visibility and position are written to the list
+    /// settings; with Cancel, nothing changes.
     /// </summary>
-    public class CustomizeListForm : Form
-    {
+    public class CustomizeListForm: Form {
         #region Fields
 
         private ListUserSettings _listUserSettings;
@@ -23,11 +20,10 @@ namespace Pro.Windows.Forms
         #region Constructor
 
         /// <summary>
-        /// Crée l'écran pour les réglages de liste donnés.
+        /// Creates the screen for the given list settings.
         /// </summary>
-        /// <param name="listUserSettings">Réglages de la liste à personnaliser.</param>
-        public CustomizeListForm(ListUserSettings listUserSettings)
-        {
+        /// <param name="listUserSettings">The settings of the list to customize.</param>
+        public CustomizeListForm(ListUserSettings listUserSettings) {
             _listUserSettings = listUserSettings;
 
             Text = string.IsNullOrEmpty(listUserSettings.Caption) ? "Personnaliser les colonnes" : "Personnaliser les colonnes : " + listUserSettings.Caption;
@@ -57,9 +53,8 @@ namespace Pro.Windows.Forms
             CancelButton = btnCancel;
             Controls.Add(clbColumns);
 
-            // Colonnes affichées dans leur ordre, puis les colonnes masquées.
-            foreach (ColumnUserSettings column in listUserSettings.Columns.OrderBy(c => c.Visible ? 0 : 1).ThenBy(c => c.Index))
-            {
+            // Displayed columns in their order, then the hidden columns.
+            foreach (ColumnUserSettings column in listUserSettings.Columns.OrderBy(c => c.Visible ? 0 : 1).ThenBy(c => c.Index)) {
                 clbColumns.Items.Add(new ColumnItem(column), column.Visible);
             }
         }
@@ -68,8 +63,7 @@ namespace Pro.Windows.Forms
 
         #region Methods
 
-        private Button NewButton(string text, int top)
-        {
+        private Button NewButton(string text, int top) {
             Button button = new Button();
             button.Text = text;
             button.Location = new Point(240, top);
@@ -78,12 +72,10 @@ namespace Pro.Windows.Forms
             return button;
         }
 
-        private void MoveSelected(int offset)
-        {
+        private void MoveSelected(int offset) {
             int index = clbColumns.SelectedIndex;
             int newIndex = index + offset;
-            if (index < 0 || newIndex < 0 || newIndex >= clbColumns.Items.Count)
-            {
+            if (index < 0 || newIndex < 0 || newIndex >= clbColumns.Items.Count) {
                 return;
             }
             object item = clbColumns.Items[index];
@@ -94,19 +86,15 @@ namespace Pro.Windows.Forms
             clbColumns.SelectedIndex = newIndex;
         }
 
-        private void clbColumns_ItemCheck(object sender, ItemCheckEventArgs e)
-        {
-            // Une colonne obligatoire reste affichée.
-            if (((ColumnItem)clbColumns.Items[e.Index]).Column.Mandatory)
-            {
+        private void clbColumns_ItemCheck(object sender, ItemCheckEventArgs e) {
+            // A mandatory column stays displayed.
+            if (((ColumnItem)clbColumns.Items[e.Index]).Column.Mandatory) {
                 e.NewValue = CheckState.Checked;
             }
         }
 
-        private void btnOK_Click(object sender, System.EventArgs e)
-        {
-            for (int i = 0; i < clbColumns.Items.Count; i++)
-            {
+        private void btnOK_Click(object sender, System.EventArgs e) {
+            for (int i = 0; i < clbColumns.Items.Count; i++) {
                 ColumnUserSettings column = ((ColumnItem)clbColumns.Items[i]).Column;
                 column.Index = i;
                 column.Visible = clbColumns.GetItemChecked(i);
@@ -118,19 +106,16 @@ namespace Pro.Windows.Forms
         #region ColumnItem
 
         /// <summary>
-        /// Élément de la liste : affiche le libellé de la colonne.
+        /// An item of the list: displays the column caption.
         /// </summary>
-        private class ColumnItem
-        {
-            public ColumnItem(ColumnUserSettings column)
-            {
+        private class ColumnItem {
+            public ColumnItem(ColumnUserSettings column) {
                 Column = column;
             }
 
             public ColumnUserSettings Column { get; private set; }
 
-            public override string ToString()
-            {
+            public override string ToString() {
                 return string.IsNullOrEmpty(Column.Caption) ? Column.Key : Column.Caption;
             }
         }

@@ -1,32 +1,27 @@
-using System.Drawing;
-using System.Windows.Forms;
+namespace Pro.Windows.Forms {
+    using System.Drawing;
+    using System.Windows.Forms;
 
-namespace Pro.Windows.Forms
-{
     /// <summary>
-    /// Petite fenêtre « Veuillez patienter... » affichée pendant un traitement long mené sur le
-    /// thread de l'interface : Start l'affiche et la dessine tout de suite, Stop la cache.
+    /// Small "Veuillez patienter..." (please wait) window displayed during a long process run on
+    /// the user interface thread: Start shows it and paints it at once, Stop hides it.
     /// </summary>
-    public sealed class Wait : Form
-    {
+    public sealed class Wait: Form {
         #region Singleton
 
         private static Wait _instance;
 
         /// <summary>
-        /// Renvoie l'unique fenêtre d'attente, recréée si elle a été fermée.
+        /// Returns the single wait window, created again if it has been closed.
         /// </summary>
-        public static Wait GetInstance()
-        {
-            if (_instance == null || _instance.IsDisposed)
-            {
+        public static Wait GetInstance() {
+            if (_instance == null || _instance.IsDisposed) {
                 _instance = new Wait();
             }
             return _instance;
         }
 
-        private Wait()
-        {
+        private Wait() {
             Label label = new Label();
             label.Dock = DockStyle.Fill;
             label.TextAlign = ContentAlignment.MiddleCenter;
@@ -46,20 +41,18 @@ namespace Pro.Windows.Forms
         #region Methods
 
         /// <summary>
-        /// Affiche la fenêtre et met le curseur d'attente.
+        /// Shows the window and sets the wait cursor.
         /// </summary>
-        public void Start()
-        {
+        public void Start() {
             Show();
             Refresh();
             Cursor.Current = Cursors.WaitCursor;
         }
 
         /// <summary>
-        /// Cache la fenêtre et rend le curseur normal ; sans effet si elle n'est pas affichée.
+        /// Hides the window and restores the normal cursor; has no effect if it is not displayed.
         /// </summary>
-        public void Stop()
-        {
+        public void Stop() {
             Hide();
             Cursor.Current = Cursors.Default;
         }

@@ -57,9 +57,8 @@ namespace Virement_100.Forms.Setting
             ((IRefreshable)this).Refresh();
 
             // ReSharper disable PossibleInvalidOperationException
-            // Selected by index: the cached company currency may be an object of an earlier load.
             if (_mode == FormOpenMode.Add)
-                cbCurrency.SelectedValue = Program.DeviseDossier.cbIndice;
+                cbCurrency.SelectedItem = Program.DeviseDossier;
             // ReSharper restore PossibleInvalidOperationException
             else
                 FillFields();
@@ -87,8 +86,8 @@ namespace Virement_100.Forms.Setting
             tbBIC.Text = _tiersBankAccount.BT_BIC;
             // An index matching no listed currency (0 in Sage) is the company currency, as the
             // list shows it.
-            cbCurrency.SelectedValue =
-                (Program.Currencies.Where(c => c.cbIndice == _tiersBankAccount.GetF_BANQUET().N_Devise).FirstOrDefault() ?? Program.DeviseDossier).cbIndice;
+            cbCurrency.SelectedItem =
+                Program.Currencies.Where(c => c.cbIndice == _tiersBankAccount.GetF_BANQUET().N_Devise).FirstOrDefault() ?? Program.DeviseDossier;
         }
 
         private bool CheckFields()
