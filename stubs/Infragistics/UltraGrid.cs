@@ -189,7 +189,10 @@ namespace Infragistics.Win.UltraWinGrid
             }
             List<UltraGridRow> initializedRows = new List<UltraGridRow>();
             _rows.Load(_layout.Bands[0], ListBindingHelper.GetList(_dataSource) as IEnumerable, initializedRows);
-            _selected.Rows.Items.RemoveAll(r => !initializedRows.Contains(r));
+            if (_selected.Rows.Items.RemoveAll(r => !initializedRows.Contains(r)) > 0 && AfterSelectChange != null)
+            {
+                AfterSelectChange(this, new AfterSelectChangeEventArgs());
+            }
             if (_activeRow != null && !initializedRows.Contains(_activeRow))
             {
                 _activeRow = null;

@@ -80,7 +80,20 @@ namespace Virement100.Tests.App
                 // BQ1 (EUR): opening 25000, rent -1830.40 this month, +4560 and -3100 last month (in this fiscal
                 // year unless it is January); BQ2 (USD) in the currency amounts: 12000 - 250.
                 decimal eur = 25000m - 1830.40m + (DateTime.Today.Month > 1 ? 4560m - 3100m : 0m);
-                Assert.Equal(new[] { eur, 11750m }, grid.Rows.OrderBy(r => r.Cells["BQ_Intitule"].Value).Select(r => (decimal)r.Cells["Balance"].Value));
+                Func<decimal[]> balances = () => grid.Rows.OrderBy(r => r.Cells["BQ_Intitule"].Value).Select(r => (decimal)r.Cells["Balance"].Value).ToArray();
+                Assert.Equal(new[] { eur, 11750m }, balances());
+
+                // With its entries moved to another account, 512200 has none left: its balance becomes 0.
+                try
+                {
+                    Execute("UPDATE F_ECRITUREC SET CG_Num = @p0 WHERE CG_Num = @p1", "512900", "512200");
+                    Assert.Empty(Messages(() => grid.ContextMenuStrip.Items[0].PerformClick()));
+                    Assert.Equal(new[] { eur, 0m }, balances());
+                }
+                finally
+                {
+                    Execute("UPDATE F_ECRITUREC SET CG_Num = @p0 WHERE CG_Num = @p1", "512200", "512900");
+                }
             }
         }
 
@@ -109,6 +122,8 @@ namespace Virement100.Tests.App
                     List<string> messages = Messages(() => Steps<TiersBankAccountDialog>(() => Menu(grid, "addToolStripMenuItem").PerformClick(),
                         d => Click(d, "btnOK"), d => fill("Banque Martin", "FR7630004000031234567890143", "BNPAFRPP")));
                     Assert.Contains("Intitulé", Assert.Single(messages));
+                    // The reloaded list has no selected row: the commands that need one are disabled.
+                    Assert.DoesNotContain(new[] { "addToolStripMenuItem", "viewToolStripMenuItem", "modifyToolStripMenuItem" }, n => Menu(grid, n).Enabled);
                     // A second account gets the next number; the first stays the main one.
                     Select(grid, accounts("FMARTIN")[0]);
                     Steps<TiersBankAccountDialog>(() => Menu(grid, "addToolStripMenuItem").PerformClick(), d => fill("Second", "FR7630004000039999999999999", "BNPAFRPP"));

@@ -145,8 +145,8 @@ namespace Virement_100.Classes.Bank
                         comm.Parameters.Add(new SageParameter("@stop", SageDbType.DateTime, DateTime.Today));
                         using (var reader = comm.ExecuteReader())
                         {
-                            // SUM over no rows returns NULL, which leaves the previous balance in
-                            // place.
+                            // SUM over no rows returns NULL: the account has no entry, so its balance is 0.
+                            _balance = 0;
                             if (reader.HasRows && reader.Read() && reader["Balance"] != DBNull.Value)
                             {
                                 _balance = Convert.ToDecimal(reader["Balance"]);
