@@ -189,9 +189,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
             List<UltraGridRow> initializedRows = new List<UltraGridRow>();
             _rows.Load(_layout.Bands[0], ListBindingHelper.GetList(_dataSource) as IEnumerable, initializedRows);
-            if (_selected.Rows.Items.RemoveAll(r => !initializedRows.Contains(r)) > 0 && AfterSelectChange != null)
+            if (_selected.Rows.Items.RemoveAll(r => !initializedRows.Contains(r)) > 0)
             {
-                AfterSelectChange(this, new AfterSelectChangeEventArgs());
+                FireAfterSelectChange();
             }
             if (_activeRow != null && !initializedRows.Contains(_activeRow))
             {
@@ -202,6 +202,14 @@ namespace Infragistics.Win.UltraWinGrid
                 FireInitializeRow(row);
             }
             InvalidateView();
+        }
+
+        private void FireAfterSelectChange()
+        {
+            if (AfterSelectChange != null)
+            {
+                AfterSelectChange(this, new AfterSelectChangeEventArgs());
+            }
         }
 
         internal void FireInitializeRow(UltraGridRow row)
@@ -559,10 +567,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 _activeRow = _lines[_view.CurrentCell.RowIndex].Row;
             }
-            if (AfterSelectChange != null)
-            {
-                AfterSelectChange(this, new AfterSelectChangeEventArgs());
-            }
+            FireAfterSelectChange();
         }
 
         private void View_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
