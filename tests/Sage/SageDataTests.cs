@@ -40,7 +40,8 @@ namespace Tests.Sage {
                 using (SageConnection sageConn = Open())
                 using (SageCommand comm = sageConn.CreateCommand()) {
                     comm.CommandText = "SELECT @Name, @None, @Day, @Rate, @Num, @Num2";
-                    comm.Parameters.Add(new SageParameter("@Name", SageDbType.Char, "O'Neil"));
+                    // A value holding a later parameter's name stays as it is.
+                    comm.Parameters.Add(new SageParameter("@Name", SageDbType.Char, "O'Neil @Num"));
                     comm.Parameters.Add(new SageParameter("@None", SageDbType.NVarChar, null));
                     comm.Parameters.Add(new SageParameter("@Day", SageDbType.Date, new DateTime(2015, 3, 1, 10, 30, 0)));
                     comm.Parameters.Add(new SageParameter("@Rate", SageDbType.Decimal, 12.5m));
@@ -48,12 +49,16 @@ namespace Tests.Sage {
                     comm.Parameters.Add(new SageParameter("@Num2", SageDbType.SmallInt, (short)8));
                     using (DbDataReader reader = comm.ExecuteReader()) {
                         Assert.True(reader.Read());
-                        Assert.Equal("O'Neil", reader.GetValue(0));
+                        Assert.Equal("O'Neil @Num", reader.GetValue(0));
                         Assert.True(reader.IsDBNull(1));
                         Assert.Equal(new DateTime(2015, 3, 1), reader.GetValue(2));
                         Assert.Equal(12.5m, Convert.ToDecimal(reader.GetValue(3)));
                     }
-                    Assert.Equal("SELECT 'O''Neil', NULL, {d '2015-03-01'}, 12.5, 7, 8", comm.CommandText);
+                    Assert.Equal("SELECT 'O''Neil @Num', NULL, {d '2015-03-01'}, 12.5, 7, 8", comm.CommandText);
+
+                    // Run again, the command takes the new values.
+                    comm.Parameters[0].Value = "Dupont";
+                    Assert.Equal("Dupont", comm.ExecuteScalar());
                 }
             }
             finally {

@@ -5,6 +5,7 @@ namespace Pro.Sage.Data {
     using System.Data.Common;
     using System.Data.SqlTypes;
     using System.Globalization;
+    using System.Linq;
     using System.Text.RegularExpressions;
 
     /// <summary>
@@ -18,6 +19,11 @@ namespace Pro.Sage.Data {
         private SageTransaction _sageTran;
 
         private List<SageParameter> _sageParameters;
+
+        /// <summary>
+        /// The command text as set, with its parameter names.
+        /// </summary>
+        private string _commandText;
 
         /// <summary>
         /// Determines whether this instance has been disposed.
@@ -104,6 +110,7 @@ namespace Pro.Sage.Data {
                 return _dbComm.CommandText;
             }
             set {
+                _commandText = value;
                 _dbComm.CommandText = value;
             }
         }
@@ -233,6 +240,8 @@ namespace Pro.Sage.Data {
         /// </summary>
         private void AddParameters() {
             DbParameter param;
+            // The parameters of an earlier execute are replaced, not added to.
+            _dbComm.Parameters.Clear();
             foreach (SageParameter sageParam in _sageParameters) {
                 param = _dbComm.CreateParameter();
                 param.ParameterName = sageParam.Name;
@@ -322,6 +331,7 @@ namespace Pro.Sage.Data {
         /// </summary>
         private  void ReplaceParameters() {
             string val;
+            Dictionary<string, string> values = new Dictionary<string, string>();
             foreach (SageParameter param in _sageParameters) {
                 val = string.Empty;
                 if (param.Value == null || Convert.IsDBNull(param.Value)) {
@@ -388,13 +398,17 @@ namespace Pro.Sage.Data {
                             throw new System.ArgumentException();
                     }
                 }
-                string replacement = val;
-                // The name is used as a regex pattern, and the \b after it keeps @Num from
-                // matching inside @Num2. Every match is replaced, not only the first. The match
-                // evaluator inserts the replacement literally, so a value such as 'a$1' is not
-                // read as a substitution group.
-                _dbComm.CommandText = Regex.Replace(_dbComm.CommandText, param.Name + "\\b", match => replacement); // \b suffix (word boundary) to prevent Regex replace collisions
+                if (!values.ContainsKey(param.Name)) {
+                    values.Add(param.Name, val);
+                }
             }
+            // All names are replaced in one pass over the text as set, so a value holding another
+            // parameter's name stays as it is, and the next execute starts again from the names.
+            // The \b after a name keeps @Num from matching inside @Num2. Every match is replaced,
+            // not only the first. The match evaluator inserts the replacement literally, so a value
+            // such as 'a$1' is not read as a substitution group.
+            _dbComm.CommandText = values.Count == 0 ? _commandText
+                : Regex.Replace(_commandText, "(" + string.Join("|", values.Keys.Select(Regex.Escape)) + ")\\b", match => values[match.Value]); // \b suffix (word boundary) to prevent Regex replace collisions
         }
         #region IDisposable Members
 
