@@ -1,8 +1,8 @@
 -- Stand-in for the Sage 100 company database (Sage 100 Comptabilite): the tables and columns that
 -- Virement 100 reads or writes, on PostgreSQL. Identifiers are unquoted (folded to lower case).
 -- Column types follow the casts of the F_*/P_* classes: short -> smallint, int -> integer,
--- decimal -> numeric(24,6), DateTime -> date (JM_Date + EC_Jour - 1 is date arithmetic),
--- string -> varchar of the Sage length.
+-- decimal -> numeric(24,6), float (SageDbType.Double) -> double precision, DateTime -> date
+-- (JM_Date + EC_Jour - 1 is date arithmetic), string -> varchar of the Sage length.
 
 CREATE TABLE P_DOSSIER (
     cbIndice smallint PRIMARY KEY,
@@ -39,8 +39,8 @@ CREATE TABLE F_PAYS (
     PA_Intitule varchar(70) PRIMARY KEY,
     PA_Code varchar(6),
     PA_CodeEdi varchar(35),
-    PA_Assurance numeric(24,6),
-    PA_Transport numeric(24,6),
+    PA_Assurance double precision,
+    PA_Transport double precision,
     PA_CodeISO2 varchar(2),
     PA_SEPA smallint
 );

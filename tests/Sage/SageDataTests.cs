@@ -84,6 +84,11 @@ namespace Tests.Sage {
                     Assert.Equal("Banque d'essai", read.BT_Intitule);
                     Assert.Null(read.N_Devise);
                     Assert.Equal(2.0, Convert.ToDouble(rows.Single(r => r.CT_Num == "FBUREAU").GetFreeFieldValue("Escompte")));
+                    // Float columns read and written through decimal properties.
+                    F_PAYS france = SageObjectFileCollection<F_PAYS>.GetAll(sageConn).Single(p => p.PA_Intitule == "France");
+                    Assert.Equal(0m, france.PA_Assurance);
+                    france.PA_Transport = 2.5m;
+                    Assert.Equal(2.5m, france.PA_Transport);
 
                     // Only the changed title is written: the BIC changed meanwhile by another command stays.
                     using (SageTransaction sageTran = new SageTransaction(sageConn)) {

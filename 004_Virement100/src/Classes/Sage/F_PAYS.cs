@@ -184,15 +184,15 @@ namespace Virement_100.Classes.Sage
         {
             get
             {
-                // The column is created as Double, so this cast only works if the stored value is
-                // already a decimal or null.
-                return (decimal?)Fields["PA_Assurance"].Value;
+                // The column is created as Double: the stored double (or decimal once set) is
+                // converted, and null stays null.
+                return Fields["PA_Assurance"].Value == null ? (decimal?)null : Convert.ToDecimal(Fields["PA_Assurance"].Value);
             }
             set
             {
                 // Nullable comparison: null and null count as equal, so nothing is marked as
                 // modified.
-                if ((decimal?)Fields["PA_Assurance"].Value != value)
+                if (PA_Assurance != value)
                 {
                     Fields["PA_Assurance"].Value = value;
                     UpdateField("PA_Assurance");
@@ -206,11 +206,11 @@ namespace Virement_100.Classes.Sage
         {
             get
             {
-                return (decimal?)Fields["PA_Transport"].Value;
+                return Fields["PA_Transport"].Value == null ? (decimal?)null : Convert.ToDecimal(Fields["PA_Transport"].Value);
             }
             set
             {
-                if ((decimal?)Fields["PA_Transport"].Value != value)
+                if (PA_Transport != value)
                 {
                     Fields["PA_Transport"].Value = value;
                     UpdateField("PA_Transport");
