@@ -41,6 +41,7 @@ namespace Virement100.Tests.Sepa
             PaymentPreparationBankAccountEntries[] accounts = form.BankAccountsEntries.Cast<PaymentPreparationBankAccountEntries>().OrderBy(b => b.EB_No).ToArray();
             accounts[0].BankChargeType = BankChargeType.SHA;
             accounts[1].BankChargeType = BankChargeType.OUR;
+            ((PaymentPreparationEntry)((IBankAccount)accounts[0]).Bills.First()).Communication = "Facture réglée à Noël";
 
             new SEPACreditTransferBuilder().GenerateSepaDocument(Program.Dossier, form.BankAccountsEntries, _path);
 
@@ -57,6 +58,7 @@ namespace Virement100.Tests.Sepa
                 p.Element(Ns + "NbOfTxs").Value, p.Element(Ns + "CtrlSum").Value, p.Element(Ns + "ChrgBr").Value,
                 string.Join(",", p.Descendants(Ns + "InstdAmt").Select(a => a.Attribute("Ccy").Value))));
             Assert.Equal(new[] { "1 850.00 SHAR GBP", "2 3380.00 SLEV EUR,EUR", "1 1575.00 DEBT USD" }, blocks);
+            Assert.Contains("Facture reglee a Noel", document.Descendants(Ns + "Ustrd").Select(u => u.Value));
         }
 
         [Theory]

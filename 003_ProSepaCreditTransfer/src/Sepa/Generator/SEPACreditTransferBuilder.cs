@@ -298,7 +298,7 @@ namespace ProSepaCreditTransfer.Sepa.Generator
             }
 
             var ustrd = new List<string>();
-            ustrd.Add(facture.Communication);
+            ustrd.Add(communication);
             return new RemittanceInformation5{Ustrd = ustrd};
         }
 
