@@ -233,20 +233,23 @@ namespace Virement100.Tests.App
             Menu(_grid, "initialAmountToolStripMenuItem").PerformClick();
             Assert.True(paid(1632.60m));
 
-            Click(_form, "btnGroup");
-            Assert.True(paid(1632.60m) && bnp.Entries.Single().IsGrouped && bureau.Entries.Single().Amount == 1632.60m);
+            // The tiers and one of its entries selected together: each entry is taken once.
             Menu(_grid, "expandAllToolStripMenuItem").PerformClick();
-            Select(_grid, bureau.Entries.Single());
+            Select(_grid, bureau, bureau.Entries[1]);
+            Click(_form, "btnGroup");
+            Assert.True(paid(1632.60m) && bnp.Entries.Single().IsGrouped && bureau.Entries.Single().Amount == 1632.60m && bureau.Entries.Single().Entries.Count == 3);
+            Menu(_grid, "expandAllToolStripMenuItem").PerformClick();
+            Select(_grid, bureau, bureau.Entries.Single());
             Click(_form, "btnUngroup");
             Assert.Equal(new[] { 1440.00m, 312.60m, 120.00m }, bureau.Entries.Select(e => e.Amount));
 
-            Select(_grid, bureau.Entries[0]);
+            Select(_grid, bureau, bureau.Entries[0]);
             Menu(_grid, "split3ToolStripMenuItem").PerformClick();
             Select(_grid, bureau.Entries[3]);
             Menu(_grid, "splitXToolStripTextBox").Text = "7";
             Menu(_grid, "splitXToolStripMenuItem").PerformClick();
-            Assert.Equal(new[] { 480.00m, 480.00m, 480.00m, 44.66m, 44.66m, 44.66m, 44.66m, 44.66m, 44.66m, 44.64m, 120.00m }, bureau.Entries.Select(e => e.Amount));
-            Assert.True(paid(1632.60m) && bnp.Entries.Count == 11);
+            Assert.Equal(new[] { 480.00m, 480.00m, 480.00m, 14.89m, 14.89m, 14.89m, 14.89m, 14.89m, 14.89m, 14.86m, 104.20m, 104.20m, 40.00m, 40.00m, 40.00m }, bureau.Entries.Select(e => e.Amount));
+            Assert.True(paid(1632.60m) && bnp.Entries.Count == 15);
 
             Select(_grid, bureau.Entries[0]);
             _mainForm.DeleteToolStripButton.PerformClick();
@@ -286,6 +289,26 @@ namespace Virement100.Tests.App
             Assert.Equal(new[] { string.Format(Resources.ExceptionTiersNoBankAccountFormat, "FMARTIN") }, messages);
             Assert.Equal(0, martin.Entries.Single().CompanyBankAccount);
             Assert.True(martin.TotalPayed == 0 && Bank(_form, 1).Entries.Count == 0 && Bank(_form, 1).TotalPayed == 0);
+        }
+
+        [Fact]
+        public void Group_EntriesOfACompanyAccountNoLongerListedAreUnlinked()
+        {
+            // FINFOSYS's entries linked to company account 3, which is not a complete account of the company
+            // (as a saved preparation may hold them).
+            List<F_ECRITUREC> entries = SageObjectFileCollection<F_ECRITUREC>.GetByWhere(Program.SageConnection, "WHERE T.CT_Num = @ct_num", new List<SageParameter> { new SageParameter("@ct_num", SageDbType.VarChar, "FINFOSYS") });
+            List<PaymentPreparationTiersEntries> tiersEntries = PaymentPreparationTiersEntries.EntriesToPaymentPreparationTiersEntries(entries);
+            tiersEntries.Single().Entries.ForEach(e => e.CompanyBankAccount = 3);
+            _form = new PaymentPreparationForm(new PaymentSearchCriteria(), tiersEntries) { MdiParent = _mainForm };
+            _form.Show();
+            _grid = Grid(_form, "ugTiersEntries");
+            PaymentPreparationTiersEntries infosys = Tiers("FINFOSYS");
+
+            Select(_grid, infosys);
+            Click(_form, "btnGroup");
+
+            PaymentPreparationEntry group = infosys.Entries.Single();
+            Assert.True(group.Entries.Count == 2 && group.CompanyBankAccount == Program.EmptyCompanyBankAccount.EB_No && infosys.TotalPayed == 0);
         }
 
         /// <summary>
@@ -391,6 +414,18 @@ namespace Virement100.Tests.App
                     PreparationJobsTests.Select(grid, tiers("FACME"));
                     PreparationJobsTests.Menu(grid, "BNP Paribas - BNP EUR").PerformClick();
                     Assert.Equal(24629.60m - 1143.71m, PreparationJobsTests.Bank(form, 1).FinalBalance);
+
+                    // Split, grouped again at the rate of the day, then split again.
+                    PreparationJobsTests.Menu(grid, "expandAllToolStripMenuItem").PerformClick();
+                    PreparationJobsTests.Select(grid, acme);
+                    PreparationJobsTests.Menu(grid, "split2ToolStripMenuItem").PerformClick();
+                    PreparationJobsTests.Select(grid, tiers("FACME"));
+                    PreparationJobsTests.Click(form, "btnGroup");
+                    Assert.Equal(1.3771m, tiers("FACME").Entries.Single().Parity);
+                    PreparationJobsTests.Menu(grid, "expandAllToolStripMenuItem").PerformClick();
+                    PreparationJobsTests.Select(grid, tiers("FACME").Entries.Single());
+                    PreparationJobsTests.Menu(grid, "split2ToolStripMenuItem").PerformClick();
+                    Assert.Equal(new[] { 787.50m, 787.50m }, tiers("FACME").Entries.Select(e => e.AmountCurrency));
                 }
             }
             finally

@@ -911,7 +911,9 @@ namespace Virement_100.Classes.Process
 		private void DefineAmountManager()
 		{
 			// The home-currency manager is used only when the ISO code equals the folder's code.
-			// Currency must already be non-null here.
+			// Currency must already be non-null here. A previous manager is detached first.
+			if (_amountManager != null)
+				Process.ParityManagement.ParityManager.Instance.HasChanged -= _amountManager.OnParityManagerChanged;
 			if (Currency.Equals(Program.GetCodeIsoDeviseDossier()))
 			{
 				_amountManager = new AmountManager(this);
@@ -921,7 +923,7 @@ namespace Virement_100.Classes.Process
 				_amountManager = new AmountCurrencyManager(this);
 			}
 			// Each new manager is subscribed to the singleton parity manager. Dispose detaches
-			// only the current one.
+			// the current one.
 			Process.ParityManagement.ParityManager.Instance.HasChanged += _amountManager.OnParityManagerChanged;
 		}
 

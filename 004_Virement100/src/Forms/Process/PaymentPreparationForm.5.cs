@@ -49,13 +49,18 @@ namespace Virement_100.Forms.Process
 
             PaymentPreparationBankAccountEntries item;
             // Entries are attached after every account list exists. An entry whose bank number
-            // matches no complete account is silently left out.
+            // matches no complete account is unlinked (empty account): no listed account pays it.
             foreach (PaymentPreparationTiersEntries tiers in _tiersEntries)
                 foreach (PaymentPreparationEntry entry in tiers.Entries.Where(e => e.CompanyBankAccount.HasValue).ToList())
                 {
                     item = _bankAccountsEntries.Where(b => b.EB_No == entry.CompanyBankAccount).FirstOrDefault();
                     if (item != null)
                         item.AddEntry(entry);
+                    else if (entry.CompanyBankAccount != Program.EmptyCompanyBankAccount.EB_No)
+                    {
+                        entry.CompanyBankAccount = Program.EmptyCompanyBankAccount.EB_No;
+                        tiers.CalculateTotals();
+                    }
                 }
 
             foreach (int eb_no in _bankAccountsData.Keys)
@@ -256,7 +261,9 @@ namespace Virement_100.Forms.Process
                         if (!entries_to_group_dico.ContainsKey(tiers_entries.CT_Num))
                             entries_to_group_dico.Add(tiers_entries.CT_Num, new List<PaymentPreparationEntry>());
 
-                        entries_to_group_dico[tiers_entries.CT_Num].Add(entry);
+                        // An entry also selected on its own row is taken once.
+                        if (!entries_to_group_dico[tiers_entries.CT_Num].Contains(entry))
+                            entries_to_group_dico[tiers_entries.CT_Num].Add(entry);
                     }
                 }
                 else if (selected_row.IsDataRow && selected_row.ListObject is PaymentPreparationEntry)
@@ -273,10 +280,11 @@ namespace Virement_100.Forms.Process
                         // end instead.
                         index_dico.Add(tiers_entries.CT_Num, tiers_entries.Entries.IndexOf(entry));
                     }
-                    else
+                    else if (index_dico.ContainsKey(tiers_entries.CT_Num))
                         index_dico[tiers_entries.CT_Num] = Math.Min(index_dico[tiers_entries.CT_Num], tiers_entries.Entries.IndexOf(entry));
 
-                    entries_to_group_dico[tiers_entries.CT_Num].Add(entry);
+                    if (!entries_to_group_dico[tiers_entries.CT_Num].Contains(entry))
+                        entries_to_group_dico[tiers_entries.CT_Num].Add(entry);
                 }
             }
 
@@ -342,7 +350,8 @@ namespace Virement_100.Forms.Process
                             tiers.RemoveEntry(sub_entry);
                             // Entries linked to the empty bank account placeholder are not tracked
                             // by any bank account, so no bank account entry is looked up for them.
-                            // First() throws if the number matches no listed account.
+                            // Any other number is a listed account, as FillBankAccountsEntries
+                            // unlinks the others.
                             if (sub_entry.CompanyBankAccount.HasValue && sub_entry.CompanyBankAccount != Program.EmptyCompanyBankAccount.EB_No)
                             {
                                 PaymentPreparationBankAccountEntries bank_account = _bankAccountsEntries.Where(b => b.EB_No == sub_entry.CompanyBankAccount).First();

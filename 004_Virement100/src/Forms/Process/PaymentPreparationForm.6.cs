@@ -36,10 +36,11 @@ namespace Virement_100.Forms.Process
                 {
                     tiersEntriesSelected = (PaymentPreparationTiersEntries) row.ListObject;
 
-                    // Add throws on a duplicate key, so if an entry row of a tiers is selected
-                    // before that tiers' own row, the tiers row fails here.
-                    grouped.Add(tiersEntriesSelected.CT_Num, new List<PaymentPreparationEntry>());
-                    foreach ( PaymentPreparationEntry entry in tiersEntriesSelected.Entries.Where(e => e.IsGrouped) )
+                    // An entry row of this tiers may come first, and an entry selected on both
+                    // rows is taken once.
+                    if ( !grouped.ContainsKey(tiersEntriesSelected.CT_Num) )
+                        grouped.Add(tiersEntriesSelected.CT_Num, new List<PaymentPreparationEntry>());
+                    foreach ( PaymentPreparationEntry entry in tiersEntriesSelected.Entries.Where(e => e.IsGrouped && !grouped[tiersEntriesSelected.CT_Num].Contains(e)) )
                     {
                         grouped[tiersEntriesSelected.CT_Num].Add(entry);
                     }
@@ -58,7 +59,8 @@ namespace Virement_100.Forms.Process
                             grouped.Add(tiersEntriesParent.CT_Num, new List<PaymentPreparationEntry>());
                         }
 
-                        grouped[tiersEntriesParent.CT_Num].Add(entrySelected);
+                        if ( !grouped[tiersEntriesParent.CT_Num].Contains(entrySelected) )
+                            grouped[tiersEntriesParent.CT_Num].Add(entrySelected);
                     }
                 }
             }
@@ -99,10 +101,8 @@ namespace Virement_100.Forms.Process
 
                         if ( e.CompanyBankAccount != null )
                         {
-                            // This test reads the removed group's account, not the child's: a
-                            // child is added to its own account only when the parent also had a
-                            // real account.
-                            if ( entry.CompanyBankAccount != Program.EmptyCompanyBankAccount.EB_No )
+                            // A child is added to its own account when that is a real one.
+                            if ( e.CompanyBankAccount != Program.EmptyCompanyBankAccount.EB_No )
                             {
                                 bankAccountEntries = _bankAccountsEntries.Where(b => b.EB_No == e.CompanyBankAccount).First();
                                 bankAccountEntries.AddEntry(e);
@@ -131,10 +131,11 @@ namespace Virement_100.Forms.Process
                 {
                     tiersEntriesSelected = (PaymentPreparationTiersEntries)row.ListObject;
 
-                    // Same ordering rule as in ungrouping: an entry row selected before its tiers
-                    // row makes this Add throw on the duplicate CT_Num.
-                    splittable.Add(tiersEntriesSelected.CT_Num, new List<PaymentPreparationEntry>());
-                    foreach (PaymentPreparationEntry entry in tiersEntriesSelected.Entries)
+                    // As in ungrouping, an entry row of this tiers may come first, and an entry
+                    // selected on both rows is split once.
+                    if (!splittable.ContainsKey(tiersEntriesSelected.CT_Num))
+                        splittable.Add(tiersEntriesSelected.CT_Num, new List<PaymentPreparationEntry>());
+                    foreach (PaymentPreparationEntry entry in tiersEntriesSelected.Entries.Where(e => !splittable[tiersEntriesSelected.CT_Num].Contains(e)))
                     {
                         splittable[tiersEntriesSelected.CT_Num].Add(entry);
                     }
@@ -150,7 +151,8 @@ namespace Virement_100.Forms.Process
                         splittable.Add(tiersEntriesParent.CT_Num, new List<PaymentPreparationEntry>());
                     }
 
-                    splittable[tiersEntriesParent.CT_Num].Add(entrySelected);
+                    if (!splittable[tiersEntriesParent.CT_Num].Contains(entrySelected))
+                        splittable[tiersEntriesParent.CT_Num].Add(entrySelected);
                 }
             }
 

@@ -93,9 +93,9 @@ namespace Virement_100.Classes.Process.AmountManagers
         {
             get 
             {
-                // This shares the recompute flag with Parity, so reading it from Parity clears the
-                // flag for both.
-                if (_needToCalculateParity)
+                // Computed when the rate is to be redefined or was never computed; only Parity
+                // clears the recompute flag, so either property can be read first.
+                if (_needToCalculateParity || !this._initialParity.HasValue)
                 {
                     if (this._paymentEntry.IsGrouped)
                     {
@@ -105,7 +105,6 @@ namespace Virement_100.Classes.Process.AmountManagers
                     {
                         this._initialParity = this._paymentEntry.GetF_ECRITUREC().EC_Parite;
                     }
-                    this._needToCalculateParity = false;
                 }
                 // Throws if neither branch set a value on any earlier read.
                 return this._initialParity.Value; 
