@@ -80,8 +80,22 @@ namespace Virement100.Tests.App
                 "BQ1 401000 FLONDON 0 1000 3 850 0.85", "BQ1 512100  1 1000 0 0 0",
                 "BQ2 401000 FACME 0 1500 2 1575 1.05", "BQ2 512200  1 1500 2 1575 1.05",
                 "BQ2 401000 FMULLER 0 5730.5 0 0 0", "BQ2 512200  1 5730.5 2 6017.03 1.05"
-            }, NewEntries().Select(e => FormattableString.Invariant($"{e.JO_Num} {e.CG_Num} {e.CT_Num} {e.EC_Sens} {e.EC_Montant:0.##} {e.N_Devise} {e.EC_Devise:0.##} {e.EC_Parite:0.##}")));
+            }, NewLines());
             Assert.Equal(new[] { "BQ2" }, SageObjectFileCollection<F_JMOUV>.GetByWhere(Program.SageConnection, null, "WHERE T.JM_Date = @date", Parameters(_nextMonth), new SageField[0]).Select(j => j.JO_Num));
+        }
+
+        [Fact]
+        public void Generate_CollectiveTransferPostsOneBankLineInTheAccountCurrency()
+        {
+            // EUR bills paid as one transfer from the USD account (company = bill != account).
+            PaymentPreparationForm form = Prepare(_mainForm, ("FMULLER", 2), ("FINFOSYS", 2));
+            Bank(form, 2).IsCollectiveTransfert = true;
+            Settings.Default.SageIntegrationType = (int)SageIntegrationType.Automatic;
+
+            List<string> messages = PreparationJobsTests.Messages(() => PreparationJobsTests.Click(form, "btnGenerate"));
+
+            Assert.Contains(Resources.InformationSageEntriesCompletedString, messages);
+            Assert.Equal("BQ2 512200  1 9110.5 2 9566.03 1.05", NewLines().Last());
         }
 
         [Theory]
@@ -172,6 +186,11 @@ namespace Virement100.Tests.App
         private List<F_ECRITUREC> NewEntries()
         {
             return SageObjectFileCollection<F_ECRITUREC>.GetByWhere(Program.SageConnection, null, "WHERE T.EC_No > @no ORDER BY T.EC_No", Parameters(_lastNo), new SageField[0]);
+        }
+
+        private List<string> NewLines()
+        {
+            return NewEntries().Select(e => FormattableString.Invariant($"{e.JO_Num} {e.CG_Num} {e.CT_Num} {e.EC_Sens} {e.EC_Montant:0.##} {e.N_Devise} {e.EC_Devise:0.##} {e.EC_Parite:0.##}")).ToList();
         }
 
         private static void Execute(string sql, object value)

@@ -40,12 +40,13 @@ namespace Virement_100.UserControls
         }
 
         /// <summary>
-        /// The dialog owner is the grid's direct parent, and it is null when that parent is not a
-        /// Form.
+        /// The dialog owner is the grid's direct parent, and it is null when there is no grid or
+        /// that parent is not a Form.
         /// </summary>
         private Form GetForm()
         {
-            return GetUltraGrid().Parent as Form;
+            Infragistics.Win.UltraWinGrid.UltraGrid grid = GetUltraGrid();
+            return grid == null ? null : grid.Parent as Form;
         }
 
         #endregion

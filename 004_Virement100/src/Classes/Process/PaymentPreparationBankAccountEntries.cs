@@ -213,8 +213,8 @@ namespace Virement_100.Classes.Process
         public IList<F_ECRITUREC> GenerateSageEntries()
         {
             // Collective transfers need one currency across entries so their amounts can be summed
-            // into one bank line.
-            if (IsCollectiveTransfert)
+            // into one bank line; without entries there is nothing to check.
+            if (IsCollectiveTransfert && this.Entries.Count > 0)
             {
                 CheckAllEntryInSameCurrency();
             }
@@ -249,7 +249,7 @@ namespace Virement_100.Classes.Process
 
         private void CheckAllEntryInSameCurrency()
         {
-            // Throws if there are no entries; callers check only when collective.
+            // Throws if there are no entries; the caller checks only when collective and not empty.
             var firstEntry = Entries.ElementAt(0);
 
             for (int i = 1; i < this.Entries.Count; ++i)

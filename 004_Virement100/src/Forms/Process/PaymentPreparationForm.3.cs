@@ -526,6 +526,9 @@ namespace Virement_100.Forms.Process
 
         private void splitXToolStripTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
+            // Backspace erases as usual; any other key must give a number.
+            if (e.KeyChar == (char)Keys.Back)
+                return;
             if (!Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;

@@ -469,9 +469,8 @@ namespace Virement_100.Forms.Process
             // Band 1 must contain the MontantDeviseCompte and TauxChangeDeviseFactureDeviseCompte
             // columns, or the indexer lookups below throw during layout.
             Infragistics.Win.UltraWinGrid.UltraGridBand band = layout.Bands[1];
-            // ColHeaderLines is set to 1 even though the captions contain a line break, and the 6
-            // point font lets both caption lines show in the header.
-            band.ColHeaderLines = 1;
+            // Two header lines for the captions that contain a line break, in a 6 point font.
+            band.ColHeaderLines = 2;
             string caption = "{0}{1}{2}";
             Infragistics.Win.UltraWinGrid.ColumnHeader header = band.Columns["MontantDeviseCompte"].Header;
             header.Caption = string.Format(caption, "Montant de la facture", Environment.NewLine, "dans la devise du compte");

@@ -497,6 +497,7 @@ namespace Virement_100.Forms.Process
                 // Committed only after every entry has been inserted, so the whole batch is written
                 // or none of it is.
                 sageTransaction.Commit();
+                sageTransaction.Dispose();
             }
             catch ( Exception e )
             {

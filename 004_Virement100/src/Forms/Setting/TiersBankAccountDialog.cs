@@ -207,6 +207,7 @@ namespace Virement_100.Forms.Setting
                         }
 
                         transaction.Commit();
+                        transaction.Dispose();
                     }
                 }
                 else if (_mode == FormOpenMode.Modify)

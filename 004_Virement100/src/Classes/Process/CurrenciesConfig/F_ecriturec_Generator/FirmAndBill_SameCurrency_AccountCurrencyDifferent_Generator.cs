@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Virement_100.Classes.Bank;
 using Virement_100.Classes.Process.CurrenciesConfig.BankedEntryCurrenciesManager;
+using Virement_100.Classes.Process.ParityManagement;
 using Virement_100.Classes.Sage;
 using Virement_100.Delegate;
 using Virement_100.Enums;
@@ -28,10 +29,12 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.F_ecriturec_Generator
             var companyBankAccountCurrency = bankAccount.Currency;
 
             ecritureTreso.N_Devise = bankAccount.N_Devise;
-            // Parity is derived from the totals, e.g. 1000 in company currency and 1100 in account
+            // The payee lines carry no account-currency amount: the total is converted at the rate
+            // from the company currency to the account currency, as for a single bank line. Parity
+            // is derived from the totals, e.g. 1000 in company currency and 1100 in account
             // currency give 1.1; a zero total amount would divide by zero.
             ecritureTreso.EC_Montant = ecrituresTiers.Sum(t => t.EC_Montant);
-            ecritureTreso.EC_Devise = ecrituresTiers.Sum(t => t.EC_Devise);
+            ecritureTreso.EC_Devise = decimal.Round(ecritureTreso.EC_Montant.Value * ParityManager.Instance.GetTauxChange(Program.GetCodeIsoDeviseDossier(), companyBankAccountCurrency, DateTime.Today), 2, MidpointRounding.AwayFromZero);
             ecritureTreso.EC_Parite = Math.Round((ecritureTreso.EC_Devise / ecritureTreso.EC_Montant).Value, 4);
         }
 

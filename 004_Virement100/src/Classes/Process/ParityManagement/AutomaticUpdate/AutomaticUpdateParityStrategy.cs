@@ -37,8 +37,9 @@ namespace Virement_100.Classes.Process.ParityManagement.AutomaticUpdate
         internal abstract decimal? ParityOf(PaymentPreparationEntry paymentPreparationEntry);
 
         /// <summary>
-        /// When one side is the file's own currency, the other side's stored rate is returned as
-        /// is, cast without a null check, so a missing rate throws there.
+        /// When one side is the file's own currency, the other side's stored rate is used, as is
+        /// for a foreign currency and inverted for the host one, cast without a null check, so a
+        /// missing rate throws there.
         /// </summary>
         internal virtual decimal GetTauxChange(string codeIsoDeviseHote, string codeIsoDeviseEtrangere, DateTime dateTime)
         {
@@ -48,7 +49,7 @@ namespace Virement_100.Classes.Process.ParityManagement.AutomaticUpdate
             }
             else if (codeIsoDeviseEtrangere.Equals(Program.GetCodeIsoDeviseDossier()))
             {
-                return (decimal)Program.GetDeviseByCodeIso(codeIsoDeviseHote).D_Cours;
+                return 1 / (decimal)Program.GetDeviseByCodeIso(codeIsoDeviseHote).D_Cours;
             }
             else
             {
