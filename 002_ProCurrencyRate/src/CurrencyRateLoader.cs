@@ -98,10 +98,9 @@ namespace ProCurrencyRate
 
             //récupération du parametre voulu
             //sauvegarde
-            decimal valeurRenvoyee = Convert.ToDecimal(xmlNodeTaux.Attributes[TAUX_ATTRIBUTENAME].Value, XML_CULTURE);
             // Rates are parsed with the en-US culture because the feed writes decimals with a dot,
             // for example "1.3752".
-            return valeurRenvoyee;//on ressort la valeur du taux
+            return Convert.ToDecimal(xmlNodeTaux.Attributes[TAUX_ATTRIBUTENAME].Value, XML_CULTURE);//on ressort la valeur du taux
         }
 
         /// <summary>
@@ -153,40 +152,40 @@ namespace ProCurrencyRate
         {
             // The first and last dated children bound the range that can be served.
             XmlNode nodeDateIntervalRacine = GetCubeTimeWrapper();
-            XmlNode nodeAncienneDate  =  nodeDateIntervalRacine.FirstChild;
-            XmlNode nodeDerniereDate = nodeDateIntervalRacine.LastChild;
+            XmlNode nodeDateRecente  =  nodeDateIntervalRacine.FirstChild;
+            XmlNode nodeDateAncienne = nodeDateIntervalRacine.LastChild;
 
-            DateTime dateAncienne = GetDate(nodeAncienneDate.Attributes[TIME_ATTRIBUTENAME].Value);
-            DateTime derniereDate = GetDate(nodeDerniereDate.Attributes[TIME_ATTRIBUTENAME].Value);
+            DateTime dateRecente = GetDate(nodeDateRecente.Attributes[TIME_ATTRIBUTENAME].Value);
+            DateTime dateAncienne = GetDate(nodeDateAncienne.Attributes[TIME_ATTRIBUTENAME].Value);
             TimeSpan max3Jours = new TimeSpan(3,0,0,0);
             
 
             // An accepted date lies between the last child's time and the first child's time plus
             // 3 days. For example, with a first child of 2013-12-13, any date up to 2013-12-16
             // passes.
-            if(!(date >= derniereDate && date <= dateAncienne + max3Jours))
-                throw new Exception(String.Format(Properties.Resources.DateOutOfRange, date.ToShortDateString(),derniereDate.ToShortDateString(),dateAncienne.ToShortDateString()));
+            if(!(date >= dateAncienne && date <= dateRecente + max3Jours))
+                throw new Exception(String.Format(Properties.Resources.DateOutOfRange, date.ToShortDateString(),dateAncienne.ToShortDateString(),dateRecente.ToShortDateString()));
 
             // A date strictly after the first child's date and less than 3 days past it resolves
             // to that date. This covers weekends and holidays with no publication. For example,
             // 2013-12-14 gives 2013-12-13, a gap of 1 day.
-            if (date - dateAncienne < max3Jours && date > dateAncienne)//3secu j max de récup en cas de gmt non contigüe
-                return dateAncienne;//évite les comparaison gmt car on a déjà le plus recent à notre disposition
+            if (date - dateRecente < max3Jours && date > dateRecente)//3secu j max de récup en cas de gmt non contigüe
+                return dateRecente;//évite les comparaison gmt car on a déjà le plus recent à notre disposition
 
             //parcourir pour avoir le dernier GMT <= date.
             XmlNode nodeComparable = nodeDateIntervalRacine.LastChild;
-            string nodeTmp = null;
+            string dateTrouvee = null;
             // The walk runs from the last child toward the first while the entries are not later
-            // than the requested date. nodeTmp keeps the last entry passed, the first child too.
+            // than the requested date. dateTrouvee keeps the last entry passed, the first child too.
             while (GetDate(nodeComparable.Attributes[TIME_ATTRIBUTENAME].Value) <= date)
             {
-                nodeTmp = nodeComparable.Attributes[TIME_ATTRIBUTENAME].Value;
+                dateTrouvee = nodeComparable.Attributes[TIME_ATTRIBUTENAME].Value;
                 // Stopping at the first child keeps PreviousSibling from returning null.
                 if (nodeComparable == nodeDateIntervalRacine.FirstChild)
                     break;
                 nodeComparable = nodeComparable.PreviousSibling;
             }
-            return GetDate(nodeTmp);
+            return GetDate(dateTrouvee);
         }
 
         /// <summary>
@@ -208,17 +207,17 @@ namespace ProCurrencyRate
         /// <summary> 
         /// récupère le taux de la devise externe par rapport à la devise hôte à la date indiquée.
         /// </summary>
-        /// <param name="CodeIsoDeviseHote">Devise du demandeur</param>
+        /// <param name="codeIsoDeviseHote">Devise du demandeur</param>
         /// <param name="codeIsoDeviseExterne"></param>
         /// <returns></returns>
-        public decimal GetTaux(string CodeIsoDeviseHote, string codeIsoDeviseExterne, DateTime dateTime)
+        public decimal GetTaux(string codeIsoDeviseHote, string codeIsoDeviseExterne, DateTime dateTime)
         {
             // Feed rates are already expressed against EUR, so no division is needed when the host
             // currency is EUR. The comparison is exact and case-sensitive.
-            if (CodeIsoDeviseHote.Equals(CODE_ISO_DEVISE_BASE_SITE))//site de base, exemple euro
+            if (codeIsoDeviseHote.Equals(CODE_ISO_DEVISE_BASE_SITE))//site de base, exemple euro
                 return GetTaux(codeIsoDeviseExterne, dateTime);
 
-            decimal tauxHote = GetTaux(CodeIsoDeviseHote, dateTime);
+            decimal tauxHote = GetTaux(codeIsoDeviseHote, dateTime);
             decimal tauxExterne = GetTaux(codeIsoDeviseExterne, dateTime);
 
             // Both rates are per euro, so their ratio gives the external currency per unit of the
