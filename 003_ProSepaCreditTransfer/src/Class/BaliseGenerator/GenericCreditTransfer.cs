@@ -36,7 +36,7 @@ namespace ProSepaCreditTransfer.Class.BaliseGenerator
                 case Charges.Shared:
                     return ChargeBearerType1Code.SHAR;
                 default:
-                    throw new ArgumentException(string.Format(Resources.EnableToConvertChargeEnumValueError, charges.ToString()));
+                    throw new ArgumentException(string.Format(Resources.UnableToConvertChargeEnumValueError, charges.ToString()));
             }
         }
 

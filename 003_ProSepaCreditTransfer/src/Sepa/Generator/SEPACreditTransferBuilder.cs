@@ -101,8 +101,8 @@ namespace ProSepaCreditTransfer.Sepa.Generator
         {
             // The MsgId is the fixed prefix, the name with its spaces removed, and the timestamp,
             // with the name trimmed to keep the total at 35 chars.
-            String jLibMsgDef = GetMaximumSizedString("V100/{0}/{1}", _companyNameWithoutSpace, _dateHeureDoc, MAX_LENGTH_MESSAGE_ID);
-            return RemoveDiacritics(jLibMsgDef);
+            String msgId = GetMaximumSizedString("V100/{0}/{1}", _companyNameWithoutSpace, _dateHeureDoc, MAX_LENGTH_MESSAGE_ID);
+            return RemoveDiacritics(msgId);
         }
 
         private PartyIdentification32 BuildBaliseInitgPty(ICompany dossier)
@@ -164,8 +164,8 @@ namespace ProSepaCreditTransfer.Sepa.Generator
                     continue;//Alors on ne fait rien pour ce compte
                 }
 
-                var enregroupedFactures = this.RegroupeFacturesPourSepa(compte);
-                foreach (var group in enregroupedFactures)
+                var groupesFactures = this.RegroupeFacturesPourSepa(compte);
+                foreach (var group in groupesFactures)
                 {
                     // Numbering uses the running count over all accounts, so PmtInf numbers are
                     // 1-based and unique across the whole file, not per account.
@@ -197,21 +197,21 @@ namespace ProSepaCreditTransfer.Sepa.Generator
 
             //Sinon 
             //On gere les factures en devise
-            IList<IBill> billLink = compte.Bills.Where(f => !f.Currency.Equals("EUR")).ToList();
-            if (billLink.Count > 0)
+            IList<IBill> facturesEnDevise = compte.Bills.Where(f => !f.Currency.Equals("EUR")).ToList();
+            if (facturesEnDevise.Count > 0)
             {
                 var enDevise = new AggregatedBills(compte, new GenericCreditTransfer());
-                enDevise.AddRange(billLink);
+                enDevise.AddRange(facturesEnDevise);
                 result.Add(enDevise);
 
                 // The EUR group is added only when some bills remain after taking the
                 // foreign-currency ones, so an empty group is never emitted.
-                if (billLink.Count != compte.Bills.Count())
+                if (facturesEnDevise.Count != compte.Bills.Count())
                 {
-                    IList<IBill> nonDev = compte.Bills.Except(billLink).ToList();
+                    IList<IBill> facturesEnEuro = compte.Bills.Except(facturesEnDevise).ToList();
 
                     var nonDevise = new AggregatedBills(compte, new SepaCreditTransfer());
-                    nonDevise.AddRange(nonDev);
+                    nonDevise.AddRange(facturesEnEuro);
                     result.Add(nonDevise);
                 }
 
@@ -254,7 +254,7 @@ namespace ProSepaCreditTransfer.Sepa.Generator
             return result;
         }
 
-        private List<CreditTransferTransactionInformation10> BuildBaliseCdtTrfTxInfList(IAggregatedBills ensembleFactures, int numerePmtInf)
+        private List<CreditTransferTransactionInformation10> BuildBaliseCdtTrfTxInfList(IAggregatedBills ensembleFactures, int numeroPmtInf)
         {
             List<CreditTransferTransactionInformation10> result = new List<CreditTransferTransactionInformation10>();
 
@@ -262,16 +262,16 @@ namespace ProSepaCreditTransfer.Sepa.Generator
             {
                 // Transaction numbers restart at 1 in each PmtInf; EndToEndId stays unique because
                 // it also carries the PmtInf number.
-                CreditTransferTransactionInformation10 cdtTrfTxInf = BuildBaliseCdtTrfTxInf(facture, numerePmtInf, result.Count + 1);
+                CreditTransferTransactionInformation10 cdtTrfTxInf = BuildBaliseCdtTrfTxInf(facture, numeroPmtInf, result.Count + 1);
                 result.Add(cdtTrfTxInf);
             }
             return result;
         }
 
-        private CreditTransferTransactionInformation10 BuildBaliseCdtTrfTxInf(IBill facture, int numeroPmtInfo, int numeroCdtTrfTxInf)
+        private CreditTransferTransactionInformation10 BuildBaliseCdtTrfTxInf(IBill facture, int numeroPmtInf, int numeroCdtTrfTxInf)
         {
             var result = new CreditTransferTransactionInformation10();
-            result.PmtId = BuildBalisePmtId(facture,numeroPmtInfo, numeroCdtTrfTxInf);
+            result.PmtId = BuildBalisePmtId(facture,numeroPmtInf, numeroCdtTrfTxInf);
             result.Amt = BuildBaliseAmt(facture);
             IThirdPartBankAccount cbTiers = facture.ThirdPartBankAccount;
             IBank banqueTiers = cbTiers.Bank;
@@ -455,9 +455,7 @@ namespace ProSepaCreditTransfer.Sepa.Generator
 
         private PaymentTypeInformation19 BuildBalisePmtTpInf(IAggregatedBills aggregatedBills)
         {
-            AbCreditTransfer baliseGenerator = aggregatedBills.BaliseGenerator;
-            PaymentTypeInformation19 result = baliseGenerator.GetPaymentTypeInformation();
-            return result;
+            return aggregatedBills.BaliseGenerator.GetPaymentTypeInformation();
         }
 
         private PartyIdentification32 BuildBaliseDbtr()
@@ -488,14 +486,14 @@ namespace ProSepaCreditTransfer.Sepa.Generator
         {
 
             String resultat = variable;
-            String jLibMsgDef = string.Format(format, variable, fixe);
+            String chaineComplete = string.Format(format, variable, fixe);
             // This is the number of chars over the limit; zero or negative means the string
             // already fits.
-            int longueurEntete = jLibMsgDef.Length - maxSize;
+            int longueurEnTrop = chaineComplete.Length - maxSize;
 
-            if (longueurEntete > 0)
+            if (longueurEnTrop > 0)
             {
-                resultat = variable.Substring(0, variable.Length - longueurEntete);
+                resultat = variable.Substring(0, variable.Length - longueurEnTrop);
             }
             return string.Format(format, resultat, fixe);
 
