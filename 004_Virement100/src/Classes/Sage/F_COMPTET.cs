@@ -44,10 +44,10 @@ namespace Virement_100.Classes.Sage
         /// </summary>
         public F_COMPTET(SageConnection sageConn, SageTransaction sageTran, string CT_Num, IEnumerable<SageField> freeFields) : this()
         {
-            var p = new List<SageParameter>();
-            p.Add(new SageParameter("@CT_Num", SageDbType.Char, CT_Num));
-            var data = SageObjectFileCollection<F_COMPTET>.GetByWhere(sageConn, sageTran, "WHERE CT_Num=@CT_Num", p, freeFields);
-            if (data.Count == 1)
+            var parameters = new List<SageParameter>();
+            parameters.Add(new SageParameter("@CT_Num", SageDbType.Char, CT_Num));
+            var list = SageObjectFileCollection<F_COMPTET>.GetByWhere(sageConn, sageTran, "WHERE CT_Num=@CT_Num", parameters, freeFields);
+            if (list.Count == 1)
             {
                 // Free fields are registered before InitializeData so that their columns from the
                 // query have a slot to land in.
@@ -55,7 +55,7 @@ namespace Virement_100.Classes.Sage
                     foreach (SageField freeField in freeFields)
                         AddFreeField(freeField);
 
-                InitializeData(data[0]);
+                InitializeData(list[0]);
             }
             else
                 throw new SageObjectNotFoundException(GetTableName(), CT_Num);
@@ -134,11 +134,11 @@ namespace Virement_100.Classes.Sage
         /// </summary>
         public static List<SageField> GetFreeFields()
         {
-            var lst = new List<SageField>();
+            var freeFields = new List<SageField>();
             if (Settings.Default.UseFreeFieldDiscount)
-                lst.Add(new SageField(Settings.Default.FreeFieldDiscount, SageDbType.Real));
+                freeFields.Add(new SageField(Settings.Default.FreeFieldDiscount, SageDbType.Real));
 
-            return lst;
+            return freeFields;
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace Virement_100.Classes.Sage
         /// EB_No type int.
         /// </param>
         public F_EBANQUE(SageConnection sageConn, int EB_No)
-            : this(sageConn, (SageTransaction)null, EB_No, null)
+            : this(sageConn, null, EB_No, null)
         {
         }
 
@@ -111,10 +111,10 @@ namespace Virement_100.Classes.Sage
         public F_EBANQUE(SageConnection sageConn, SageTransaction sageTran, int EB_No, IEnumerable<SageField> freeFields)
             : this()
         {
-            List<SageParameter> NonSelectFieldParameters = new List<SageParameter>();
-            NonSelectFieldParameters.Add(new SageParameter("@EB_No", SageDbType.Integer, EB_No));
+            List<SageParameter> parameters = new List<SageParameter>();
+            parameters.Add(new SageParameter("@EB_No", SageDbType.Integer, EB_No));
             // EB_No is passed as a parameter rather than concatenated into the WHERE text.
-            List<F_EBANQUE> dataList = SageObjectFileCollection<F_EBANQUE>.GetByWhere(sageConn, sageTran, "WHERE EB_No=@EB_No", NonSelectFieldParameters, freeFields);
+            List<F_EBANQUE> dataList = SageObjectFileCollection<F_EBANQUE>.GetByWhere(sageConn, sageTran, "WHERE EB_No=@EB_No", parameters, freeFields);
             // Zero rows and more than one row are both reported as not found.
             if (dataList.Count == 1)
             {

@@ -69,8 +69,8 @@ namespace Virement_100.Classes.Sage
                 // loads only the fixed columns.
                 if (freeFields != null)
                 {
-                    foreach (SageField ff in freeFields)
-                        AddFreeField(ff);
+                    foreach (SageField freeField in freeFields)
+                        AddFreeField(freeField);
                 }
 
                 InitializeData(objects[0]);
@@ -999,8 +999,7 @@ namespace Virement_100.Classes.Sage
                 // 2015-03-01 and EC_Jour = 5 the result is 2015-03-05. Reading this throws
                 // InvalidOperationException when EC_Jour is null, and EC_Jour = 0 gives the last
                 // day of the month before.
-                DateTime result = JM_Date;
-                return result.AddDays(EC_Jour.Value - 1);
+                return JM_Date.AddDays(EC_Jour.Value - 1);
             }
         }
 
@@ -1014,7 +1013,7 @@ namespace Virement_100.Classes.Sage
                 // Only EC_Sens == 1 flips the sign, so a stored 150.00 with EC_Sens = 1 is
                 // returned as -150.00. EC_Sens = 0, null or any other value keeps the stored
                 // amount.
-                if (EC_Sens == 1)
+                if (EC_Sens == (short)Enums.EC_Sens.Credit)
                 {
                     result = decimal.Negate(result);
                 }
@@ -1030,9 +1029,9 @@ namespace Virement_100.Classes.Sage
         {
             List<F_ECRITUREC> entries = new List<F_ECRITUREC>();
 
-            foreach (Process.PaymentPreparationBankAccountEntries currentBankAccounEntries in bankAccountsEntries)
+            foreach (Process.PaymentPreparationBankAccountEntries currentBankAccountEntries in bankAccountsEntries)
             {
-                entries.AddRange(currentBankAccounEntries.GenerateSageEntries());
+                entries.AddRange(currentBankAccountEntries.GenerateSageEntries());
             }
 
             return entries;
@@ -1096,8 +1095,8 @@ namespace Virement_100.Classes.Sage
                 EC_TresoPiece = string.Empty,
                 JM_Date = default(DateTime),
                 JO_Num = string.Empty,
-                N_Devise = (Int16)0,
-                N_Reglement = (Int16)0,
+                N_Devise = 0,
+                N_Reglement = 0,
                 TA_Code = null,
                 TA_Provenance = 0
             };

@@ -41,21 +41,21 @@ namespace Virement_100.Classes.Sage
                 // login and password are used in the connection string.
                 connString = "Dsn={0};uid={1};pwd={2}";
                 //On configure le DSN
-                var daManager = new SageOdbcDataSourceManager();
-                daManager.ConfigSageUserDsn("SAGE Comptabilite 100", Settings.Default.Virement100DSNString, fileName);
+                var dsnManager = new SageOdbcDataSourceManager();
+                dsnManager.ConfigSageUserDsn("SAGE Comptabilite 100", Settings.Default.Virement100DSNString, fileName);
                 connString = string.Format(connString, Settings.Default.Virement100DSNString, login, pwd);
             } else
             {
                 // For SQL Server, Windows authentication is used; the catalog is the file name
                 // without its extension and the server is read from the file.
                 connString = "Data Source={0};Initial Catalog={1};Integrated Security=True";
-                SageFile smdf = new SageFile(fileName, SageFileType.Dossier);
-                smdf.Load();
-                if (String.IsNullOrEmpty(smdf.ServeurSqlValue))
+                SageFile sageFile = new SageFile(fileName, SageFileType.Dossier);
+                sageFile.Load();
+                if (String.IsNullOrEmpty(sageFile.ServeurSqlValue))
                 {
                     throw new Exception(Resources.ExceptionInvalidFileString);
                 }
-                connString = string.Format(connString, smdf.ServeurSqlValue, Path.GetFileNameWithoutExtension(fileName));
+                connString = string.Format(connString, sageFile.ServeurSqlValue, Path.GetFileNameWithoutExtension(fileName));
             }
             try
             {

@@ -33,7 +33,7 @@ namespace Virement_100.Classes.Sage
             DateTime pollTime;                          // Time of the progress request
             DateTime beginTime = DateTime.Now;
             long currentStep = 0;
-            long TotalSteps = 0;
+            long totalSteps = 0;
             EndReason endReason = EndReason.OK;
             string errorMessage = null;
 
@@ -46,21 +46,21 @@ namespace Virement_100.Classes.Sage
                 List<UpgradeId> upgradeList = GenerateUpgradeList();
 
                 // count the number of steps to be upgraded
-                TotalSteps = upgradeList.Count;
+                totalSteps = upgradeList.Count;
 
                 // Loop through the upgrade list
-                for (int i = 0; i < TotalSteps; i++)
+                for (int i = 0; i < totalSteps; i++)
                 {
                     // Tell everybody "we've just started a step, and it's taking a while"
                     pollTime = DateTime.Now;
                     // Elapsed time is measured from beginTime, so each report carries the total
                     // time so far rather than the step's own duration.
-                    OnProgress(new ProgressEventArgs(currentStep, TotalSteps, (pollTime - beginTime)));
+                    OnProgress(new ProgressEventArgs(currentStep, totalSteps, (pollTime - beginTime)));
 
                     // Tell everybody what we just completed,
                     // Tell everybody "we've just finished a step, and it took some amount of time"
 
-                    OnProgress(new ProgressEventArgs((currentStep+1), TotalSteps, (DateTime.Now - beginTime)));
+                    OnProgress(new ProgressEventArgs((currentStep+1), totalSteps, (DateTime.Now - beginTime)));
                 }
             }
             catch (Exception e)
