@@ -44,7 +44,7 @@ namespace Virement_100.Forms.Setting
             // KeyPreview is set in the designer, so the form sees Escape even when the grid has
             // focus.
             if (e.KeyCode == Keys.Escape)
-                base.Close();
+                Close();
         }
         #endregion
 

@@ -156,7 +156,7 @@ namespace Virement_100.Forms.Setting
 
                         // Only suppliers and employees are looked up in cached lists; other types
                         // go straight to the increment.
-                        if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CT_Type.Supplier && _tiersBankAccount.GetF_COMPTET().CT_Type != null)
+                        if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CT_Type.Supplier)
                         {
                             // Max is taken only when the cached list holds accounts for this
                             // tiers; otherwise the increment starts from the value already on the
@@ -164,7 +164,7 @@ namespace Virement_100.Forms.Setting
                             if (Program.TiersSuppliersBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Count() > 0)
                                 tiersbankAccount.BT_Num = Program.TiersSuppliersBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Max(b => b.BT_Num);
                         }
-                        else if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CT_Type.Employee && _tiersBankAccount.GetF_COMPTET().CT_Type != null)
+                        else if (_tiersBankAccount.GetF_COMPTET().CT_Type == (short)CT_Type.Employee)
                         {
                             if (Program.TiersEmployeesBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Count() > 0)
                                 tiersbankAccount.BT_Num = Program.TiersEmployeesBankAccounts.Where(b => b.CT_Num == tiersbankAccount.CT_Num).Max(b => b.BT_Num);
@@ -181,7 +181,7 @@ namespace Virement_100.Forms.Setting
                     tiersbankAccount.BT_Compte = tbBankAccount.Text;
                     tiersbankAccount.BT_Cle = string.Empty;
                     tiersbankAccount.BT_Commentaire = string.Empty;
-                    tiersbankAccount.BT_Struct = 0;
+                    tiersbankAccount.BT_Struct = (short)BT_Struct.Local;
                     tiersbankAccount.N_Devise = (short)cbCurrency.SelectedValue;
                     tiersbankAccount.BT_Adresse = string.Empty;
                     tiersbankAccount.BT_Complement = string.Empty;
@@ -200,7 +200,7 @@ namespace Virement_100.Forms.Setting
                         // The new account becomes the tiers' default only when its BT_Num is 0.
                         // This runs in the same transaction as the insert, so both are committed
                         // or both are rolled back.
-                        if (_tiersBankAccount.GetF_COMPTET().BT_Num == 0 && _tiersBankAccount.GetF_COMPTET().BT_Num != null)
+                        if (_tiersBankAccount.GetF_COMPTET().BT_Num == 0)
                         {
                             _tiersBankAccount.GetF_COMPTET().BT_Num = tiersbankAccount.BT_Num;
                             _tiersBankAccount.GetF_COMPTET().Update(Program.SageConnection, transaction);

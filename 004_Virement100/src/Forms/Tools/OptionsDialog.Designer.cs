@@ -669,7 +669,7 @@ namespace Virement_100.Forms.Tools
             this.cbJoinedEntriesParityStrategies.Name = "cbJoinedEntriesParityStrategies";
             this.cbJoinedEntriesParityStrategies.Size = new System.Drawing.Size(188, 21);
             this.cbJoinedEntriesParityStrategies.TabIndex = 0;
-            this.cbJoinedEntriesParityStrategies.SelectedValueChanged += new System.EventHandler(this.cbParityStrategies_SelectedValueChanged);
+            this.cbJoinedEntriesParityStrategies.SelectedValueChanged += new System.EventHandler(this.cbJoinedEntriesParityStrategies_SelectedValueChanged);
             // 
             // OptionsDialog
             // 
@@ -688,7 +688,7 @@ namespace Virement_100.Forms.Tools
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Options";
-            this.Load += new System.EventHandler(this.OptionsForm_Load);
+            this.Load += new System.EventHandler(this.OptionsDialog_Load);
             this.gbData.ResumeLayout(false);
             this.gbData.PerformLayout();
             this.gbCommunication.ResumeLayout(false);

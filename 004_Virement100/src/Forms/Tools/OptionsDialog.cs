@@ -26,7 +26,7 @@ namespace Virement_100.Forms.Tools
 
             //Checks if there are some cash accounts for import process.
             if (Program.JournalCodes != null)
-                _cashJournalCodes = (from j in Program.JournalCodes where j.JO_Type == 2 select j).ToList();
+                _cashJournalCodes = (from j in Program.JournalCodes where j.JO_Type == (short)JO_Type.Cash select j).ToList();
             else
                 _cashJournalCodes = new List<F_JOURNAUX>();
         }
@@ -40,7 +40,7 @@ namespace Virement_100.Forms.Tools
         /// </summary>
         /// <param name="sender">Objet évènementiel.</param>
         /// <param name="e">Arguments de l'évènement "Load".</param>
-        private void OptionsForm_Load(object sender, EventArgs e)
+        private void OptionsDialog_Load(object sender, EventArgs e)
         {
             //Adds program icon.
             Icon = Resources.Virement100Icon;
@@ -82,7 +82,7 @@ namespace Virement_100.Forms.Tools
         /// </summary>
         /// <param name="sender">Objet évènementiel.</param>
         /// <param name="e">Argument de l'évènement.</param>
-        private void cbParityStrategies_SelectedValueChanged(object sender, EventArgs e)
+        private void cbJoinedEntriesParityStrategies_SelectedValueChanged(object sender, EventArgs e)
         {
             var strategy = (JoiningEntriesParityStrategy)cbJoinedEntriesParityStrategies.SelectedItem;
         }
@@ -338,15 +338,15 @@ namespace Virement_100.Forms.Tools
             cbIncludeNoMandatoryDate.Checked = Settings.Default.IncludeNoMandatoryDate;
 
             //Communication area.
-            CommunicationPriorityItem temp;
+            CommunicationPriorityItem priorityItem;
 
             foreach (string element in Settings.Default.CommunicationPriority)
             {
                 // Enum.Parse throws on a string that is not a CommunicationPriorityItem name. The
                 // stored strings must therefore match the names that SaveSettingsGeneral writes
                 // with Item.ToString(). The stored order is the priority order shown in the list.
-                temp = (CommunicationPriorityItem)Enum.Parse(typeof(CommunicationPriorityItem), element);
-                listCommunication.Items.Add(new CommunicationPriorityItemString(temp));
+                priorityItem = (CommunicationPriorityItem)Enum.Parse(typeof(CommunicationPriorityItem), element);
+                listCommunication.Items.Add(new CommunicationPriorityItemString(priorityItem));
             }
 
             //Save datagrid type.
@@ -373,7 +373,7 @@ namespace Virement_100.Forms.Tools
             cbSageIntegrationType.Items.Add(new SageIntegrationTypeString(SageIntegrationType.Automatic));
             cbSageIntegrationType.Items.Add(new SageIntegrationTypeString(SageIntegrationType.Import));
             // Selecting an item raises SelectedIndexChanged, which calls RefreshComponents while
-            // the other controls are still being filled. OptionsForm_Load therefore refreshes once
+            // the other controls are still being filled. OptionsDialog_Load therefore refreshes once
             // more at the end.
             cbSageIntegrationType.SelectedItem =
                 new SageIntegrationTypeString((SageIntegrationType)Settings.Default.SageIntegrationType);
@@ -565,13 +565,13 @@ namespace Virement_100.Forms.Tools
             }
 
             //Chemin de génération du fichier texte.
-            bool Active = (cbSageIntegrationType.SelectedItem != null &&
+            bool txtPathEnabled = cbSageIntegrationType.SelectedItem != null &&
                         ((SageIntegrationTypeString)cbSageIntegrationType.SelectedItem).Type ==
-                          SageIntegrationType.Import);
+                          SageIntegrationType.Import;
             // The .txt output folder only matters for the Import integration type.
-            lblTxt.Enabled = Active;
-            tbTxt.Enabled = Active;
-            btnTxt.Enabled = Active;
+            lblTxt.Enabled = txtPathEnabled;
+            tbTxt.Enabled = txtPathEnabled;
+            btnTxt.Enabled = txtPathEnabled;
 
             // Free fields.
             bool enable = cbUseFreeFieldsEntries.Checked;
@@ -580,7 +580,7 @@ namespace Virement_100.Forms.Tools
             // Recomputed here so that ticking the checkbox does not enable Add on blank text or
             // Delete with nothing selected.
             btnFreeFieldEntriesAdd.Enabled = enable && !string.IsNullOrWhiteSpace(tbFreeFieldEntries.Text);
-            btnFreeFieldEntriesDelete.Enabled = enable && !(lbFreeFieldsEntries.SelectedIndex < 0);
+            btnFreeFieldEntriesDelete.Enabled = enable && lbFreeFieldsEntries.SelectedIndex >= 0;
             lbFreeFieldsEntries.Enabled = enable;
         }
 
