@@ -133,10 +133,9 @@ namespace Virement_100
         internal static P_DEVISE GetDevise(short? nDevise)
         {
 
-            P_DEVISE retour = (from c in Currencies
-                               where (c.cbIndice == nDevise)
-                               select c).FirstOrDefault();
-            return retour;
+            return (from c in Currencies
+                    where c.cbIndice == nDevise
+                    select c).FirstOrDefault();
         }
 
         /// <summary>

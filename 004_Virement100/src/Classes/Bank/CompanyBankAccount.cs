@@ -52,7 +52,7 @@ namespace Virement_100.Classes.Bank
             {
                 if (_bankAccount.EB_No.HasValue)
                 {
-                    return (int) _bankAccount.EB_No.Value;
+                    return _bankAccount.EB_No.Value;
                 }
                 return 0;
             }

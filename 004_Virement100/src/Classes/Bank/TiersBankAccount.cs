@@ -28,14 +28,14 @@ namespace Virement_100.Classes.Bank
             
             if (_bankAccount != null)
             {
-                P_DEVISE codeIsoDeviseCompte = Program.Currencies.Where(c => c.cbIndice == _bankAccount.N_Devise).FirstOrDefault();
-                if (codeIsoDeviseCompte == null)
+                P_DEVISE deviseCompte = Program.Currencies.Where(c => c.cbIndice == _bankAccount.N_Devise).FirstOrDefault();
+                if (deviseCompte == null)
                 {
                     _currency = Program.GetCodeIsoDeviseDossier();
                 }
                 else
                 {
-                    _currency = codeIsoDeviseCompte.D_CodeISO;
+                    _currency = deviseCompte.D_CodeISO;
                 }
             }
             else

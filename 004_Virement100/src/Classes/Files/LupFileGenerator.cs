@@ -23,7 +23,7 @@ namespace Virement_100.Classes.Files
             Globalization.CultureInfo frenchCulture = Globalization.CultureInfo.GetCultureInfo("fr-FR");
 
             // Génération du fichier
-            using (System.IO.StreamWriter sr = new System.IO.StreamWriter(path))
+            using (System.IO.StreamWriter writer = new System.IO.StreamWriter(path))
             {
                 foreach (PaymentPreparationBankAccountEntries bankAccountEntries in bankAccountsEntries)
                 {
@@ -32,27 +32,27 @@ namespace Virement_100.Classes.Files
 
                     // On définit l'identification
                     string identification = Resources.LupIdentificationString + lupMemoDate + "/0001";
-                    sr.WriteLine(":20:" + identification);
+                    writer.WriteLine(":20:" + identification);
 
                     // Si virement collectif
                     if (bankAccountEntries.IsCollectiveTransfert)
                     {
                         // A collective transfer names the ordering account and the firm once per
                         // block. Otherwise they are repeated inside every entry.
-                        sr.WriteLine(":21R:" + identification);
-                        sr.WriteLine(":50H:/" + bankAccountEntries.EB_Compte);
-                        sr.WriteLine(GetLupFormattedString(Program.Dossier.D_RaisonSoc, 4, 35));
+                        writer.WriteLine(":21R:" + identification);
+                        writer.WriteLine(":50H:/" + bankAccountEntries.EB_Compte);
+                        writer.WriteLine(GetLupFormattedString(Program.Dossier.D_RaisonSoc, 4, 35));
                     }
 
-                    sr.WriteLine(":52A:" + bankAccountEntries.EB_BIC);
-                    sr.WriteLine(":30:" + lupMemoDate);
+                    writer.WriteLine(":52A:" + bankAccountEntries.EB_BIC);
+                    writer.WriteLine(":30:" + lupMemoDate);
 
                     decimal totalAmount = 0M;
                     foreach (PaymentPreparationEntry entry in bankAccountEntries.Entries)
                     {
                         if (!bankAccountEntries.IsCollectiveTransfert)
                         {
-                            sr.WriteLine(":21:" + identification);
+                            writer.WriteLine(":21:" + identification);
                         }
 
                         decimal amount = 0M;
@@ -65,13 +65,13 @@ namespace Virement_100.Classes.Files
 
                         // fr-FR "f2" uses a comma and no grouping. For example, 1234.5 gives
                         // "1234,50", and 1234 gives "1234,00", which is then shortened to "1234,".
-                        sr.WriteLine(":32B:" + entry.Currency + GetLupFormattedAmount(amount.ToString("f2", frenchCulture)));
+                        writer.WriteLine(":32B:" + entry.Currency + GetLupFormattedAmount(amount.ToString("f2", frenchCulture)));
                         totalAmount += amount;
 
                         if (!bankAccountEntries.IsCollectiveTransfert)
                         {
-                            sr.WriteLine(":50H:/" + bankAccountEntries.EB_Compte);
-                            sr.WriteLine(GetLupFormattedString(Program.Dossier.D_RaisonSoc, 4, 35));
+                            writer.WriteLine(":50H:/" + bankAccountEntries.EB_Compte);
+                            writer.WriteLine(GetLupFormattedString(Program.Dossier.D_RaisonSoc, 4, 35));
                         }
 
                         IEnumerable<TiersBankAccount> tiersBankAccounts = Program.SuppliersBankAccounts.Union(Program.EmployeesBankAccounts);
@@ -80,19 +80,19 @@ namespace Virement_100.Classes.Files
                         // First() and .Value throw otherwise.
                         TiersBankAccount tiersBankAccount = tiersBankAccounts.Where(b => b.CT_Num == entry.CT_Num && b.BT_Num == entry.TiersBankAccount.Value).First();
 
-                        sr.WriteLine(":57A:" + tiersBankAccount.BT_BIC);
-                        sr.WriteLine(":59:/" + tiersBankAccount.BT_Compte);
-                        sr.WriteLine(GetLupFormattedString(tiersBankAccount.CT_Intitule, 4, 35));
-                        sr.WriteLine(":70:" + GetLupFormattedString(entry.Communication, 4, 35));
-                        sr.WriteLine(":71A:" + bankAccountEntries.BankChargeType.ToString());
+                        writer.WriteLine(":57A:" + tiersBankAccount.BT_BIC);
+                        writer.WriteLine(":59:/" + tiersBankAccount.BT_Compte);
+                        writer.WriteLine(GetLupFormattedString(tiersBankAccount.CT_Intitule, 4, 35));
+                        writer.WriteLine(":70:" + GetLupFormattedString(entry.Communication, 4, 35));
+                        writer.WriteLine(":71A:" + bankAccountEntries.BankChargeType.ToString());
                     }
 
                     // The count is zero-padded to five digits, e.g. 7 gives "00007".
-                    sr.WriteLine(":19A:" + bankAccountEntries.Entries.Count.ToString().PadLeft(5, '0'));
-                    sr.WriteLine(":19:" + GetLupFormattedAmount(totalAmount.ToString("f2", frenchCulture)));
+                    writer.WriteLine(":19A:" + bankAccountEntries.Entries.Count.ToString().PadLeft(5, '0'));
+                    writer.WriteLine(":19:" + GetLupFormattedAmount(totalAmount.ToString("f2", frenchCulture)));
                 }
 
-                sr.Close();
+                writer.Close();
             }
         }
 

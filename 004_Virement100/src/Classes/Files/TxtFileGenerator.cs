@@ -59,9 +59,7 @@ namespace Virement_100.Classes.Files
                     //Montant devise pour la devise de l'écriture si écriture devise
                     ligne.Add(entry.EC_Devise.Value.ToString("f2", culture));
 
-                    var ligneParcee = string.Join(";", ligne.ToArray());
-
-                    writer.WriteLine(ligneParcee);
+                    writer.WriteLine(string.Join(";", ligne.ToArray()));
                 }
                 writer.Close();
             }

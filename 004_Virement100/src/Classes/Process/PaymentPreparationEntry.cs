@@ -49,7 +49,7 @@ namespace Virement_100.Classes.Process
             // index. Only then are the home amounts loaded. Otherwise the foreign amount and its
             // parity are loaded, and the home amount is left to the foreign-currency amount
             // manager.
-            if (!((_entry.N_Devise != 0) && !_entry.N_Devise.Equals(Program.DeviseDossier.cbIndice)))
+            if (_entry.N_Devise == 0 || _entry.N_Devise.Equals(Program.DeviseDossier.cbIndice))
             {
                 // SetCurrency must run before any amount is assigned. Setting Currency replaces
                 // the amount manager, so amounts stored earlier would go to a discarded manager.
@@ -156,7 +156,6 @@ namespace Virement_100.Classes.Process
 			#region currency management
 			Parity					= entry.Parity;
 			InitialParity			= entry.InitialParity;
-			bool isGrouped = IsGrouped;
 			// Amounts go through InitializeAmounts after the parity is copied, so the new manager
 			// works from the source parity.
 			InitializeAmounts(entry.Amount, entry.AmountCurrency);
@@ -343,7 +342,7 @@ namespace Virement_100.Classes.Process
 				// CT_Num.
 				return (from t in Program.TiersSuppliers.Union(Program.TiersEmployees)
 						where t.CT_Num == this.CT_Num
-						select t).First<F_COMPTET>();
+						select t).First();
 			}
 		}
 		#endregion
@@ -619,11 +618,9 @@ namespace Virement_100.Classes.Process
 			{
 				// Returns null when no employee or supplier account matches both the account
 				// number and the tier number.
-				var result =
-					(from ba in Program.EmployeesBankAccounts.Union(Program.SuppliersBankAccounts)
+				return (from ba in Program.EmployeesBankAccounts.Union(Program.SuppliersBankAccounts)
 					 where ba.BT_Num.Equals(this._tiersBankAccount) && ba.CT_Num.Equals(this.CT_Num)
-					 select ba).FirstOrDefault<Classes.Bank.TiersBankAccount>();
-				return result;
+					 select ba).FirstOrDefault();
 			}
 		}
 
@@ -749,8 +746,8 @@ namespace Virement_100.Classes.Process
 			// The joined communication must fit 140 characters, including the "+" separator that
 			// GroupEntries inserts. For example, 70 + 69 + 1 = 140 is accepted. The check is
 			// skipped when either communication is null.
-			if ((((entry1.Communication != null) && (entry2.Communication != null)) &&
-				(((entry1.Communication.Length + entry2.Communication.Length) + 1) > 140)))
+			if (entry1.Communication != null && entry2.Communication != null &&
+				entry1.Communication.Length + entry2.Communication.Length + 1 > 140)
 			{
 				errorMessage = string.Format(Properties.Resources.CommunicationFieldTooLongString, ident1.Item1, ident1.Item2, ident2.Item1, ident2.Item2);
 				return false;
@@ -765,8 +762,8 @@ namespace Virement_100.Classes.Process
 			#region Bank Account
 
 			// A null account and the program's empty company account both count as no account.
-			bool c1NoBankAccount = entry1.CompanyBankAccount == null || entry1.CompanyBankAccount.Value.Equals(Program.EmptyCompanyBankAccount.BQ_No);
-			bool c2NoBankAccount = entry2.CompanyBankAccount == null || entry2.CompanyBankAccount.Value.Equals(Program.EmptyCompanyBankAccount.BQ_No);
+			bool c1NoBankAccount = entry1.CompanyBankAccount == null || entry1.CompanyBankAccount.Value.Equals(Program.EmptyCompanyBankAccount.EB_No);
+			bool c2NoBankAccount = entry2.CompanyBankAccount == null || entry2.CompanyBankAccount.Value.Equals(Program.EmptyCompanyBankAccount.EB_No);
 
 			// Two entries can be grouped only if both lack an account or both use the same
 			// account.

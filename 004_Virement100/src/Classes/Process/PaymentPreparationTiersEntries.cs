@@ -34,8 +34,7 @@ namespace Virement_100.Classes.Process
             {
                 // Computed from the current amounts on each call, with credits counted as owed and
                 // debits subtracted; unlike the stored total it uses Amount, not InitialAmount.
-                decimal totalToPay = _entries.Where(e => e.Sens == "C").Sum(e => e.Amount) - _entries.Where(e => e.Sens == "D").Sum(e => e.Amount);
-                return totalToPay;
+                return _entries.Where(e => e.Sens == "C").Sum(e => e.Amount) - _entries.Where(e => e.Sens == "D").Sum(e => e.Amount);
             }
         }
         public decimal TotalPayed

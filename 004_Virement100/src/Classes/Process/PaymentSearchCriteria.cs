@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Virement_100.Classes.Sage;
 using Virement_100.Classes.Bank;
+using Virement_100.Enums;
 using Virement_100.Properties;
 
 namespace Virement_100.Classes.Process
@@ -285,14 +286,14 @@ namespace Virement_100.Classes.Process
             List<TiersBankAccount> tiersBankAccounts = null;
 
             // Si tiers fournisseur
-            if (tiers.CT_Type == 1)
+            if (tiers.CT_Type == (short)CT_Type.Supplier)
             {
                 tiersBankAccounts = Program.SuppliersBankAccounts.Where(b => b.CT_Num == tiers.CT_Num
                                                                             && b.HasBankAccount
                                                                             && b.IsComplete).ToList();
             }
             // Si tiers employé
-            else if (tiers.CT_Type == 2)
+            else if (tiers.CT_Type == (short)CT_Type.Employee)
             {
                 tiersBankAccounts = Program.EmployeesBankAccounts.Where(b => b.CT_Num == tiers.CT_Num
                                                                             && b.HasBankAccount

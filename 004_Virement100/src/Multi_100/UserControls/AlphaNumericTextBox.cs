@@ -24,7 +24,7 @@ namespace Multi_100.UserControls
             base.OnKeyPress(e);
 
             // If the key char is not valid alphanumeric, handle it
-            if (!char.IsLetterOrDigit(e.KeyChar) && e.KeyChar != 8 && (ModifierKeys & (Keys.Control | Keys.Alt)) == 0)
+            if (!char.IsLetterOrDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back && (ModifierKeys & (Keys.Control | Keys.Alt)) == 0)
                 e.Handled = true;
         }
 

@@ -47,8 +47,7 @@ namespace Virement_100.Classes.Process.AmountManagers
                     // For example, 300 debit and 50 credit on a "D" entry give 250.
                     var ecrituresMemeSens = _paymentEntry.Entries.Where(e => e.Sens.Equals(this._paymentEntry.Sens)).Sum(e => e.AmountCurrency);
                     var ecrituresSensInverse = _paymentEntry.Entries.Where(e => !e.Sens.Equals(this._paymentEntry.Sens)).Sum(e => e.AmountCurrency);
-                    var retour = ecrituresMemeSens - ecrituresSensInverse;
-                    return retour;
+                    return ecrituresMemeSens - ecrituresSensInverse;
                 }
                 return this._entrysCurrencyAmountInitial; 
             }

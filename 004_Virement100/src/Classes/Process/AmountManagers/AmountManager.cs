@@ -36,8 +36,7 @@ namespace Virement_100.Classes.Process.AmountManagers
                     // in company currency.
                     var ecrituresMemeSens = _paymentEntry.Entries.Where(e => e.Sens.Equals(this._paymentEntry.Sens)).Sum(e => e.Amount);
                     var ecrituresSensInverse = _paymentEntry.Entries.Where(e => !e.Sens.Equals(this._paymentEntry.Sens)).Sum(e => e.Amount);
-                    var retour = ecrituresMemeSens - ecrituresSensInverse;
-                    return retour;
+                    return ecrituresMemeSens - ecrituresSensInverse;
                 }
                 return this._entrysCurrencyAmountInitial; 
             }

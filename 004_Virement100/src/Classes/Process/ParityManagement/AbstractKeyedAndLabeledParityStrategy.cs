@@ -33,7 +33,7 @@ namespace Virement_100.Classes.Process.ParityManagement
 
         public override string ToString()
         {
-            return (_label);
+            return _label;
         }
 
     }

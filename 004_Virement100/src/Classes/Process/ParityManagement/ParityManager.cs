@@ -200,10 +200,6 @@ namespace Virement_100.Classes.Process.ParityManagement
                 SetNoAutomaticUpdate();
                 throw ex;
             }
-            catch
-            {
-                throw;
-            }
         }
 
         internal decimal GetTauxChange(string codeIsoDeviseHote, string codeIsoDeviseEtrangere, DateTime dateTime)

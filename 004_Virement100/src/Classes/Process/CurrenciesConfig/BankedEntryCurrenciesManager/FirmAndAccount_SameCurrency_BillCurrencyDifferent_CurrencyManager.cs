@@ -7,8 +7,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.BankedEntryCurrenciesMan
 	{
 		public decimal GetMontantDeviseCompte(PaymentPreparationEntry paymentPreparationEntry)
 		{
-			var montantDeviseCompte = paymentPreparationEntry.Amount;
-			return montantDeviseCompte;
+			return paymentPreparationEntry.Amount;
 		}
 
 		public decimal GetTauxChangeDeviseFactureDeviseCompte(PaymentPreparationEntry paymentPreparationEntry)
@@ -20,8 +19,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.BankedEntryCurrenciesMan
 			}
 			// Account and firm share a currency, so the account amount is the firm amount; e.g.
 			// 1100 / 1000 invoice units gives 1.1.
-			var tauxDeviseFactureDeviseCompte = paymentPreparationEntry.Amount / (paymentPreparationEntry.AmountCurrency);
-			return tauxDeviseFactureDeviseCompte;
+			return paymentPreparationEntry.Amount / paymentPreparationEntry.AmountCurrency;
 		}
 	}
 }

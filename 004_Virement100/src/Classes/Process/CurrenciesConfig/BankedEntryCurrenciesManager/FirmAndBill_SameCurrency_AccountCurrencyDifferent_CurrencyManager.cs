@@ -20,13 +20,10 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.BankedEntryCurrenciesMan
         /// </summary>
         public decimal GetTauxChangeDeviseFactureDeviseCompte(PaymentPreparationEntry paymentPreparationEntry)
         {
-           string tauxChangeDeviseFactureDeviseCompte = paymentPreparationEntry.GetBankAccountEntriesParent().Currency;
+           string codeIsoDeviseCompte = paymentPreparationEntry.GetBankAccountEntriesParent().Currency;
 
-           Program.GetCodeIsoDeviseDossier();
            // Rate from company currency to the bank account currency, always at today's date.
-           decimal tauxChange = ParityManager.Instance.GetTauxChange(Program.GetCodeIsoDeviseDossier(), tauxChangeDeviseFactureDeviseCompte, DateTime.Today);
-
-           return tauxChange;
+           return ParityManager.Instance.GetTauxChange(Program.GetCodeIsoDeviseDossier(), codeIsoDeviseCompte, DateTime.Today);
         }
     }
 }

@@ -53,7 +53,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.F_ecriturec_Generator
             // balancing the credit written on the bank side.
             retour.CG_Num = preparationPaiementEntry.GetTier.CG_NumPrinc;
             retour.CT_Num = preparationPaiementEntry.CT_Num;
-            retour.EC_Sens = 0; //DEBIT
+            retour.EC_Sens = Convert.ToInt16(EC_Sens.Debit); //DEBIT
             retour.JO_Num = journal.JO_Num;
 
             retour.EC_RefPiece = !string.IsNullOrEmpty(preparationPaiementEntry.InvoiceNumber) ? preparationPaiementEntry.InvoiceNumber : string.Empty;
@@ -68,9 +68,9 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.F_ecriturec_Generator
             // The journal month is the first day of the payment month and the day is stored apart,
             // e.g. a payment on 17 March gives JM_Date 1 March and EC_Jour 17; EC_Date is the day
             // the entry is generated.
-            var payementDate = preparationPaiementEntry.GetBankAccountEntriesParent().PaymentDate;
-            retour.JM_Date = new DateTime(payementDate.Year, payementDate.Month, 1);
-            retour.EC_Jour = Convert.ToInt16(payementDate.Day);
+            var paymentDate = preparationPaiementEntry.GetBankAccountEntriesParent().PaymentDate;
+            retour.JM_Date = new DateTime(paymentDate.Year, paymentDate.Month, 1);
+            retour.EC_Jour = Convert.ToInt16(paymentDate.Day);
             retour.EC_Date = DateTime.Today;
         }
 

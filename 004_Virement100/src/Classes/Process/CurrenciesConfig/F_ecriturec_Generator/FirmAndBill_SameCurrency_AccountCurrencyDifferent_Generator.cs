@@ -20,7 +20,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.F_ecriturec_Generator
         protected override void CompleteSpecificFieldsTiers(F_ECRITUREC retour, PaymentPreparationEntry entry)
         {
             retour.N_Devise = 0;
-            retour.EC_Devise = new decimal(0);
+            retour.EC_Devise = 0;
             retour.EC_Montant = entry.Amount;
         }
 

@@ -38,7 +38,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.Factories
         /// <summary>
         ///     Gets the currency manager.
         /// </summary>
-        internal ICurrencyManager GetDisplayer()
+        internal ICurrencyManager GetCurrencyManager()
         {
             return _currencyManager;
         }

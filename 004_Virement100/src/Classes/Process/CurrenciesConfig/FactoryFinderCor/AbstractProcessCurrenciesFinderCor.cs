@@ -33,7 +33,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.FactoryFinderCor {
 		                                                            string codeIsoDeviseCompte,
 		                                                            string codeIsoDeviseFacture ) {
 			CurrencyProcessFactory processFactory = GetFactory( codeIsoDeviseDossier, codeIsoDeviseCompte, codeIsoDeviseFacture );
-			return processFactory.GetDisplayer();
+			return processFactory.GetCurrencyManager();
 		}
 
 		/// <summary>

@@ -17,7 +17,7 @@ namespace Virement_100.Classes.Process.CurrenciesConfig.FactoryFinderCor
         /// </summary>
         protected override bool ManageDeviseConfiguration(string codeIsoDeviseDossier, string codeIsoDeviseCompteDestination, string codeIsoDeviseFacture)
         {
-            return codeIsoDeviseDossier.Equals(codeIsoDeviseCompteDestination) && !(codeIsoDeviseDossier.Equals(codeIsoDeviseFacture));
+            return codeIsoDeviseDossier.Equals(codeIsoDeviseCompteDestination) && !codeIsoDeviseDossier.Equals(codeIsoDeviseFacture);
             
         }
     }

@@ -30,20 +30,20 @@ namespace Virement_100.Classes.Process.ParityManagement.JoiningEntry
         {
             // The result is sum(amount * parity) / sum(amount); for example, 100 at 1.10 and 300
             // at 1.20 give 470 / 400 = 1.175.
-            decimal sumPAMDeviseByPAGeDevise = 0;
-            decimal sumPAMDevise = 0;
+            decimal sumAmountCurrencyTimesParity = 0;
+            decimal sumAmountCurrency = 0;
             foreach (PaymentPreparationEntry paEntry in paymentPreparationEntries)
             {
-                sumPAMDeviseByPAGeDevise += (paEntry.AmountCurrency*paEntry.Parity);
-                sumPAMDevise += paEntry.AmountCurrency;
+                sumAmountCurrencyTimesParity += (paEntry.AmountCurrency*paEntry.Parity);
+                sumAmountCurrency += paEntry.AmountCurrency;
             }
             // Amounts that cancel out (for example 100 and -100) also sum to zero and raise this
             // exception, not only an empty list.
-            if (sumPAMDevise.Equals(0))
+            if (sumAmountCurrency.Equals(0))
             {
                 throw new DivideByZeroException(Resources.ExceptionTotalGroupedEquals0Format);
             }
-            return sumPAMDeviseByPAGeDevise/sumPAMDevise;
+            return sumAmountCurrencyTimesParity/sumAmountCurrency;
         }
     }
 }
