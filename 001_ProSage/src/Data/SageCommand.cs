@@ -9,7 +9,7 @@ namespace Pro.Sage.Data {
     using System.Text.RegularExpressions;
 
     /// <summary>
-    /// Represents an SQL statement to execute against a database..
+    /// Represents an SQL statement to execute against a database.
     /// </summary>
     public class SageCommand: IDisposable {
         private DbCommand _dbComm;
@@ -198,15 +198,15 @@ namespace Pro.Sage.Data {
             // owns them.
             if ( !_disposed) {
                 if (disposing) {
-                    if ((_dbComm != null)) {
+                    if (_dbComm != null) {
                         _dbComm.Dispose();
                         _dbComm = null;
                     }
                 }
-                if ((_sageTran != null)) {
+                if (_sageTran != null) {
                     _sageTran = null;
                 }
-                if ((_sageConn != null)) {
+                if (_sageConn != null) {
                     _sageConn = null;
                 }
                 _disposed = true;
