@@ -465,10 +465,9 @@ namespace Virement_100.Forms.Process
         /// </summary>
         private void ugBankAccountsEntries_InitializeLayout(object sender, InitializeLayoutEventArgs e)
         {
-            Infragistics.Win.UltraWinGrid.UltraGridLayout layout = e.Layout;
             // Band 1 must contain the MontantDeviseCompte and TauxChangeDeviseFactureDeviseCompte
             // columns, or the indexer lookups below throw during layout.
-            Infragistics.Win.UltraWinGrid.UltraGridBand band = layout.Bands[1];
+            Infragistics.Win.UltraWinGrid.UltraGridBand band = e.Layout.Bands[1];
             // Two header lines for the captions that contain a line break, in a 6 point font.
             band.ColHeaderLines = 2;
             string caption = "{0}{1}{2}";

@@ -12,6 +12,7 @@ using Pro;
 using Virement_100.Classes;
 using Virement_100.Classes.Bank;
 using Virement_100.Classes.Process;
+using Virement_100.Enums;
 using Virement_100.Properties;
 using Resources = Virement_100.Properties.Resources;
 
@@ -276,12 +277,12 @@ namespace Virement_100.Forms.Process
         {
             // The date, collective transfer and charge type actions apply only to a bank group
             // row, not to the entry rows under it.
-            bool isDataRow = ugBankAccountsEntries.Selected.Rows.Count > 0 && ugBankAccountsEntries.Selected.Rows[0].IsDataRow &&
+            bool isBankAccountRowSelected = ugBankAccountsEntries.Selected.Rows.Count > 0 && ugBankAccountsEntries.Selected.Rows[0].IsDataRow &&
                              ugBankAccountsEntries.Selected.Rows[0].ListObject is PaymentPreparationBankAccountEntries;
 
-            changePaymentDateToolStripMenuItem.Enabled = isDataRow;
-            collectiveTransferToolStripMenuItem.Enabled = isDataRow;
-            bankChargeTypeToolStripMenuItem.Enabled = isDataRow;
+            changePaymentDateToolStripMenuItem.Enabled = isBankAccountRowSelected;
+            collectiveTransferToolStripMenuItem.Enabled = isBankAccountRowSelected;
+            bankChargeTypeToolStripMenuItem.Enabled = isBankAccountRowSelected;
             customUgBankEntriesToolStripMenuItem.Enabled = ugBankAccountsEntries.Selected.Rows.Count > 0 && ugBankAccountsEntries.Selected.Rows[0].IsDataRow;
         }
 
@@ -585,15 +586,15 @@ namespace Virement_100.Forms.Process
 
                 // With SaveType 0 the file takes the name of the opened file plus the default
                 // extension. With 1 the user chooses it. For any other value nothing is saved.
-                if (Settings.Default.SaveType == 0)
+                if (Settings.Default.SaveType == (int)SaveType.Automatic)
                 {
-                    string extratEDI = Path.GetFileNameWithoutExtension(Program.OpenFile);
+                    string companyFileName = Path.GetFileNameWithoutExtension(Program.OpenFile);
 
-                    savesPath = Path.Combine(savesPath, extratEDI + '.' + Resources.Virement100VirDefaultExtString);
+                    savesPath = Path.Combine(savesPath, companyFileName + '.' + Resources.Virement100VirDefaultExtString);
 
                     save = true;
                 }
-                else if (Settings.Default.SaveType == 1)
+                else if (Settings.Default.SaveType == (int)SaveType.Manual)
                 {
                     using (SaveFileDialog sfd = new SaveFileDialog())
                     {

@@ -78,7 +78,7 @@ namespace Virement_100.Forms.Process
         {
             // Supplier and employee bank accounts share one pool. Each party's list is then
             // filtered by CT_Num, so a party only sees its own accounts.
-            var list = (Program.SuppliersBankAccounts.Union(Program.EmployeesBankAccounts)).Where(b => b.HasBankAccount && b.IsComplete).ToList();
+            var list = Program.SuppliersBankAccounts.Union(Program.EmployeesBankAccounts).Where(b => b.HasBankAccount && b.IsComplete).ToList();
             ValueListItem item;
             ValueList value_list;
             List<TiersBankAccount> tiers_bank_accounts;
@@ -213,20 +213,20 @@ namespace Virement_100.Forms.Process
 
         private void ActiveDeactiveToolStrip()
         {
-            bool selectedRowsCount = this.ugTiersEntries.Selected.Rows.Count > 0;
+            bool hasSelectedRows = this.ugTiersEntries.Selected.Rows.Count > 0;
 
-            this.linkBankAccountToolStripMenuItem.Enabled = selectedRowsCount;
-            this.groupToolStripMenuItem.Enabled = selectedRowsCount;
+            this.linkBankAccountToolStripMenuItem.Enabled = hasSelectedRows;
+            this.groupToolStripMenuItem.Enabled = hasSelectedRows;
             this.btnGroup.Enabled = this.groupToolStripMenuItem.Enabled;
-            this.ungroupToolStripMenuItem.Enabled = selectedRowsCount;
+            this.ungroupToolStripMenuItem.Enabled = hasSelectedRows;
             this.btnUngroup.Enabled = this.ungroupToolStripMenuItem.Enabled;
-            this.splitToolStripMenuItem.Enabled = selectedRowsCount;
-            this._deleteToolStripButton.Enabled = selectedRowsCount;
+            this.splitToolStripMenuItem.Enabled = hasSelectedRows;
+            this._deleteToolStripButton.Enabled = hasSelectedRows;
             this.deleteToolStripMenuItem.Enabled = this._deleteToolStripButton.Enabled;
             this.btnDelete.Enabled = this._deleteToolStripButton.Enabled;
-            this.initialAmountToolStripMenuItem.Enabled = selectedRowsCount;
-            this.initialCommunicationToolStripMenuItem.Enabled = selectedRowsCount;
-            this.CancelParityWrittenToolStripMenuItem.Enabled = selectedRowsCount;
+            this.initialAmountToolStripMenuItem.Enabled = hasSelectedRows;
+            this.initialCommunicationToolStripMenuItem.Enabled = hasSelectedRows;
+            this.CancelParityWrittenToolStripMenuItem.Enabled = hasSelectedRows;
             // The custom column command needs a first selected row that is a data row. Group-by
             // rows and other non-data rows do not qualify.
             this.customUgTierEntriesColumnToolStripMenuItem.Enabled = this.ugTiersEntries.Selected.Rows.Count > 0 && this.ugTiersEntries.Selected.Rows[0].IsDataRow;

@@ -16,7 +16,7 @@ using ProCurrencyRate;
 
 namespace Virement_100.Forms.Process
 {
-    public partial class PaymentPreparationForm : Form, Pro.IRefreshable
+    public partial class PaymentPreparationForm : Form, IRefreshable
     {
         private void UngroupLines()
         {
@@ -112,7 +112,7 @@ namespace Virement_100.Forms.Process
                 }
             }
 
-            ((Pro.IRefreshable)this).Refresh();
+            ((IRefreshable)this).Refresh();
         }
 
         private void SplitLines(int split)
@@ -204,7 +204,7 @@ namespace Virement_100.Forms.Process
                 }
             }
 
-            ((Pro.IRefreshable)this).Refresh();
+            ((IRefreshable)this).Refresh();
         }
 
         private void DeleteLines()
@@ -259,7 +259,7 @@ namespace Virement_100.Forms.Process
                 }
             }
 
-            ((Pro.IRefreshable)this).Refresh();
+            ((IRefreshable)this).Refresh();
         }
 
         /// <summary>
@@ -309,7 +309,7 @@ namespace Virement_100.Forms.Process
             if (tiersBankAccount != null)
                 return tiersBankAccount;
 
-            tiersBankAccount = tiersBankAccounts.Where(b => b.IsMain == true).FirstOrDefault();
+            tiersBankAccount = tiersBankAccounts.Where(b => b.IsMain).FirstOrDefault();
 
             if (tiersBankAccount != null)
                 return tiersBankAccount;
@@ -419,14 +419,11 @@ namespace Virement_100.Forms.Process
         /// </summary>
         private void MakeEnterLikeTab(UltraGrid grid)
         {
-            GridKeyActionMapping keyActionMapping;
-
             foreach ( GridKeyActionMapping mapping in grid.KeyActionMappings )
             {
                 if ( mapping.KeyCode == Keys.Tab )
                 {
-                    keyActionMapping = new GridKeyActionMapping(Keys.Enter, mapping.ActionCode, mapping.StateDisallowed, mapping.StateRequired, mapping.SpecialKeysDisallowed, mapping.SpecialKeysRequired);
-                    grid.KeyActionMappings.Add(keyActionMapping);
+                    grid.KeyActionMappings.Add(new GridKeyActionMapping(Keys.Enter, mapping.ActionCode, mapping.StateDisallowed, mapping.StateRequired, mapping.SpecialKeysDisallowed, mapping.SpecialKeysRequired));
                 }
             }
         }

@@ -72,7 +72,7 @@ namespace Virement_100.Forms.Process {
 
 		#endregion
 
-		#region GenrateSepa
+		#region GenerateSepa
 
 		/// <summary>
 		/// Writes the SEPA file for every bank account in BankAccountsEntries and returns the full

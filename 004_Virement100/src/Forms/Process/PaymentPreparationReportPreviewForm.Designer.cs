@@ -49,7 +49,7 @@ namespace Virement_100.Forms.Process
             this.Text = "Aperçu : Préparation de paiement";
             this.Load += new System.EventHandler(this.PaymentPreparationReportPreviewForm_Load);
             this.KeyPreview = true;
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PaymentPreparationReportPreviewForm_PreviewKeyDown);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PaymentPreparationReportPreviewForm_KeyDown);
             this.ResumeLayout(false);
 
         }

@@ -27,7 +27,7 @@ namespace Virement_100.Forms.Process
             this.Icon = Properties.Resources.Virement100Icon;
             this.GenerateReport();
         }
-        private void PaymentPreparationReportPreviewForm_PreviewKeyDown(object sender, KeyEventArgs e)
+        private void PaymentPreparationReportPreviewForm_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
